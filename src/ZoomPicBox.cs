@@ -1,0 +1,235 @@
+using System;
+using System.ComponentModel;
+using System.Windows.Forms;
+using System.Drawing.Drawing2D;
+using System.Drawing;
+using System.Runtime.InteropServices;
+
+namespace PaletteStar
+{
+    /// <summary>
+    /// A control that creates the picture box for the displayed image,
+    /// inheriting from scrollable control to be able to perform
+    /// scrolling properly. And zooming, which is the majority of
+    /// functionality this class pertains to.
+    /// </summary>
+    public class ZoomPicBox : ScrollableControl
+    {
+        private Graphics g1;
+        private Graphics g2;
+
+        public Bitmap bmp;
+
+        public bool IsImageDisplayed;
+        public int currentY;
+        public int currentX;
+
+        public int rectX;
+        public int rectY;
+        public int rectXBeforeTrans;
+        public int rectYBeforeTrans;
+
+        /// <summary>
+        /// Used in OnPaint to copy the painted pixels into bmp.
+        /// </summary>
+        [DllImport("gdi32.dll")]
+        static extern bool BitBlt(IntPtr hdcDest, int nXDest, int nYDest, int nWidth,
+                                  int nHeight, IntPtr hdcSrc, int nXSrc, int nYSrc, int dwRop);
+
+        private Image _image = null;
+            [Description("The image to be displayed")]
+            [Category("Appearance")]
+            public Image Image
+            {
+                get
+                {
+                    return _image;
+                }
+
+                set
+                {
+                    _image = value;
+                    // bmp is the same object as the image until the next paint replaces it. An
+                    // Image that is not a Bitmap makes this cast throw.
+                    bmp = (Bitmap)_image;
+                    UpdateScaleFactor();
+                    Invalidate();
+                }
+            }
+        
+
+        /// <summary>
+        /// The current graphics object. A paintable surface.
+        /// Get only because the surface should only be created natively.
+        /// </summary>
+        public Graphics Graphics
+        {
+            get
+            {
+                return g1;
+            }
+        }
+       
+
+        private float _zoom = 1;
+            [Description("The zoom factor. Less than 1 to reduce. More than 1 to magnify.")]
+            [Category("Appearance")]
+            public float Zoom 
+            {
+                get
+                {
+                    return _zoom;
+                }
+               
+                set
+                {
+                    // No zero or negative zooms.
+                    if ((value < 0 || value < 0.00001))
+                    {
+                        value = 0.00001f;
+                    }
+
+                    // Only set the zoom if the image is actually displayed,
+                    // and that as a result of the zooming the image will not grow too large.
+                    if (IsImageDisplayed && (_image.Width * value) < 3500 && (_image.Height * value) < 3500)
+                    {
+                        _zoom = value;
+                        UpdateScaleFactor();
+                        Invalidate();
+                    }
+                }
+            }
+
+        /// <summary>
+        /// Updates the scale factor for the picBox.
+        /// </summary>
+        private void UpdateScaleFactor()
+        {
+            // If there is no image this is unnecessary.
+            if (_image == null)
+            {
+                // With no image, the scroll area equals the control size, so no scrollbars appear.
+                AutoScrollMinSize = this.Size;
+                return;
+            }
+
+            // Adding 0.5 rounds to the nearest pixel, so 301 px at zoom 1.5 gives 451.5, which
+            // becomes 452. currentX and currentY also size the bitmap captured in OnPaint.
+            currentX = (int)((_image.Width * _zoom) + 0.5f);
+            currentY = (int)((_image.Height * _zoom) + 0.5f);
+            AutoScrollMinSize = new Size(currentX, currentY);
+        }
+
+
+        private InterpolationMode _interpolationMode = InterpolationMode.High;
+            [Description("The interpolation mode used to smooth the drawing")]
+            [Category("Appearance")]
+            public InterpolationMode InterpolationMode
+            {
+                get
+                {
+                    return _interpolationMode;
+                }
+
+                set
+                {
+                    _interpolationMode = value;
+                }
+            }
+
+        /// <summary>
+        /// Constructor. Set control styles, and make it scrollable.
+        /// </summary>
+        public ZoomPicBox()
+        {
+            // All painting happens in OnPaint into a double buffer, and ResizeRedraw repaints on
+            // every resize.
+            this.SetStyle(ControlStyles.UserPaint | ControlStyles.ResizeRedraw |
+                          ControlStyles.AllPaintingInWmPaint | 
+                          ControlStyles.OptimizedDoubleBuffer, true);
+            AutoScroll = true;
+        }
+
+        /// <summary>
+        /// Invalidates the control to force an update.
+        /// </summary>
+        /// <param name="se"></param>
+        protected override void OnScroll(ScrollEventArgs se)
+        {
+            // The drawing transform depends on AutoScrollPosition, so every scroll needs a
+            // repaint.
+            Invalidate();
+        }
+
+        /// <summary>
+        /// Invalidates the control to force an update.
+        /// </summary>
+        /// <param name="e"></param>
+        protected override void OnGotFocus(EventArgs e)
+        {
+            Invalidate();
+        }
+        
+        /// <summary>
+        /// Suppresses the default background painting.
+        /// </summary>
+        protected override void OnPaintBackground(PaintEventArgs pevent)
+        {
+        }
+        
+
+        /// <summary>
+        /// Overriden to draw the image at the specified zoom level, and display it
+        /// to the screen, storing the image as a bitmap.
+        /// </summary>
+        protected override void OnPaint(PaintEventArgs e)
+        {
+            if (_image == null)
+            {
+                // Reset so the Zoom setter ignores changes while no image is shown.
+                IsImageDisplayed = false;
+                base.OnPaintBackground(e);
+                return;
+            }
+
+            // Translate prepends, so the offset is in image units and has to be divided by the
+            // zoom. A scroll of -200 at zoom 2 gives -100 image pixels, which is -200 on screen.
+            Matrix matrix = new Matrix(_zoom, 0, 0, _zoom, 0, 0);
+            matrix.Translate(AutoScrollPosition.X / _zoom,
+                             AutoScrollPosition.Y / _zoom);
+
+            // The paint Graphics is only valid during this paint call, and the Graphics property
+            // returns it.
+            g1 = e.Graphics;
+            g1.Clear(Color.WhiteSmoke);
+            g1.Transform = matrix;
+
+            g1.InterpolationMode = _interpolationMode;
+            // The image is drawn at its own pixel size, and the matrix does the scaling.
+            g1.DrawImage(_image, new Rectangle(
+                                 0, 0, _image.Width, _image.Height),
+                                 0, 0, _image.Width, _image.Height,
+                                 GraphicsUnit.Pixel);
+
+            // currentX by currentY pixels are copied from the top-left of the paint surface into a
+            // new bmp.
+            bmp = new Bitmap(currentX, currentY, g1);
+            g2 = Graphics.FromImage(bmp);
+
+            BitBlt(g2.GetHdc(), 0, 0, currentX, currentY, g1.GetHdc(),
+                    0, 0, 0x00CC0020);
+
+            // Both device contexts must be released before g2 is disposed and before either
+            // Graphics is used again.
+            g1.ReleaseHdc();
+            g2.ReleaseHdc();
+
+            g2.Dispose();
+
+            // This is the only place that sets it to true, which enables the Zoom setter.
+            IsImageDisplayed = true;
+
+            base.OnPaint(e);
+        }
+    }
+}
