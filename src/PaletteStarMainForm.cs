@@ -1,7 +1,5 @@
 #region Using directives
 
-using ColourLibraries;
-using ColorHandler;
 using MainColorPicker;
 using System.Collections;
 using System.ComponentModel;
@@ -270,12 +268,12 @@ namespace PaletteStar
         /// mean either the field or the type, resolved by context. Renaming either one changes how
         /// every such reference binds.
         /// </summary>
-        private RGB RGB;
+        private ColorHandler.RGB RGB;
         /// <summary>
         /// Same name as its type, as with RGB above. Static members of the HSV type and instance
         /// members of this field are both reached through the same identifier.
         /// </summary>
-        private HSV HSV;
+        private ColorHandler.HSV HSV;
         private bool isInUpdate;
         /// <summary>
         /// Static, so one value is shared by every instance of the form and by any code that reads
