@@ -737,6 +737,16 @@ namespace PaletteStar
 					newPaletteTab.addColor(Color.FromArgb(addme.Red,addme.Green,addme.Blue),addme.Width,addme.Height);
 				}
 				newPageTab.addPalette(newPaletteTab);
+				// The colour IDs and names typed on the page come back in the order savePrintout wrote them.
+				int item = 0;
+				foreach (Control colorPanel in newPageTab.tlpPalettesPrintout.Controls[newPageTab.tlpPalettesPrintout.Controls.Count - 1].Controls["flpColorFlowLayoutPanel"].Controls)
+				{
+					if (!colorPanel.Name.Equals("pnlSpacer"))
+					{
+						((ColorPanel)colorPanel).txtColorRGBHSL.Text = pColPal.Items[item].ColorID;
+						((ColorPanel)colorPanel).txtColorName.Text = pColPal.Items[item++].ColorName;
+					}
+				}
 			}
 			// Fonts are stored as strings in the page file and turned back into Font objects with
 			// the standard type converter.

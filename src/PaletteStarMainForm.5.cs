@@ -384,13 +384,13 @@ namespace PaletteStar
 		}
 
 		/// <summary>
-		/// Clears the changed flag and tries to take the "*" marker off the window title.
+		/// Clears the changed flag and takes the "*" marker off the window title.
 		/// </summary>
 		public void setProjectNoChangesMade()
 		{
 			this.projectChangesMade = false;
 			if(this.Text.EndsWith("*"))
-				this.Text.Remove(this.Text.IndexOf("*") - 1);
+				this.Text = this.Text.Remove(this.Text.Length - 1);
 		}
 
 		/// <summary>
