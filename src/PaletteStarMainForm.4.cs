@@ -716,7 +716,7 @@ namespace PaletteStar
 			pbxBorderStylePreview.Enabled = true;
 			btnSortPaletteColorsByTone.Enabled = true;
 			btnDeletePalette.Enabled = true;
-			btnSavePalette.Enabled = true;
+			btnSavePalette.Enabled = registered;
 			setProjectChangesMade();
 		}
 		

@@ -198,7 +198,9 @@ namespace PaletteStar
 					// The file name comes from the image's original name, so two thumbnails with
 					// the same name write to the same file and the later one wins.
 					string name = ((ThumbnailGridItem)thumbnails[i]).originalImageName + ".jpg";
-					((ThumbnailGridItem)thumbnails[i]).fullImage.Save(projectSavePath + name, ImageFormat.Jpeg);
+					FileStream imageStream = File.Create(projectSavePath + name);
+					((ThumbnailGridItem)thumbnails[i]).fullImage.Save(imageStream, ImageFormat.Jpeg);
+					imageStream.Close();
                     
 					project.AddImage( name );
 				}
@@ -328,7 +330,9 @@ namespace PaletteStar
 			{
 				
 				string name = ((ThumbnailGridItem)thumbnails[i]).originalImageName + ".jpg";
-				((ThumbnailGridItem)thumbnails[i]).fullImage.Save(projectSavePath + name, ImageFormat.Jpeg);
+				FileStream imageStream = File.Create(projectSavePath + name);
+				((ThumbnailGridItem)thumbnails[i]).fullImage.Save(imageStream, ImageFormat.Jpeg);
+				imageStream.Close();
 
 				project.AddImage( name );
 			}
@@ -413,6 +417,7 @@ namespace PaletteStar
 			// Make common features changes
 			this.clearImage();
 			this.flowLayoutpnlImageTabButtonsPanel.Controls.Clear();
+			this.thumbnails.Clear();
 			this.tlpImagePalettePanel.Controls.Clear();
             this.lblImagePaletteStatus.Text = "";
 			this.colorPanelSelectAll();
@@ -487,6 +492,8 @@ namespace PaletteStar
 		private bool startSaveAllProject()
 		{
 			bool saved = false;
+			if(!registered)
+				return saved;
 			/* on the new project save there is a chance the save will end up being cancelled
 			 * when this happens - instead of just swallowing the exception, we should display
 			 * a message that the project wasn't saved and if they still want to start a new 
