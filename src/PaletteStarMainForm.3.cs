@@ -764,7 +764,7 @@ namespace PaletteStar
 			// palettes remain.
 			if(tbcPalettes.TabCount == 0)
 			{
-				clearImage();
+				pbxBorderStylePreview.Image = null;
 				disablePaletteTabPageButtons();
 				lblPaletteTabStatus.Text = "Click 'New Palette' to create a new palette.";
 			}

@@ -184,8 +184,13 @@ namespace PaletteStar
 			// The table places the panel in its next free cell, so palettes appear in the order
 			// they were added.
 			tlpPalettesPrintout.Controls.Add(newPnlColorPalette);
-			// Kept in the same order as the table cells.
-			palettes.Add(originalTabPage.pColorPalette);
+			// Kept in the same order as the table cells. The page keeps its own copy of the palette,
+			// in the order its colours are shown, so moved or sorted swatches keep their typed names.
+			PColorPalette pagePalette = new PColorPalette();
+			pagePalette.Settings = new PaletteSettings(originalTabPage.PaletteName, originalTabPage.pColorPalette.Settings.ColorNaming, originalTabPage.pColorPalette.Settings.BorderStyle);
+			foreach(PictureBox p in pictureBoxArray)
+				pagePalette.AddColorItem(new ColorItem(p.BackColor.R, p.BackColor.G, p.BackColor.B, p.Width, p.Height));
+			palettes.Add(pagePalette);
 		}
 	}
 }
