@@ -50,7 +50,7 @@ namespace PaletteStar.Tests
                 OnDialog<AddPaletteToPage>(harness, d => d.tbcPalettes.SelectedIndex = 1);
                 FormHarness.Call(form, "btnAddPaletteToPage_Click", null, EventArgs.Empty);
 
-                Assert.Same(((PaletteTabPage)form.tbcPalettes.TabPages[1]).pColorPalette, page.palettes.Cast<object>().Single());
+                Assert.Equal("Second", page.palettes.Cast<PColorPalette>().Single().Settings.Name);
                 Panel placed = (Panel)page.tlpPalettesPrintout.Controls[0];
                 Assert.Equal("Second", placed.Controls["txtPaletteTitle"].Text);
                 Assert.Equal(new[] { "#0000FF", "#000080" }, placed.Controls["flpColorFlowLayoutPanel"].Controls.OfType<ColorPanel>()

@@ -33,7 +33,8 @@ namespace PaletteStar.Tests
             }
             finally
             {
-                server.Kill();
+                if (!server.HasExited)
+                    server.Kill();
             }
         }
 
