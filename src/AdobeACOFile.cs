@@ -19,12 +19,8 @@ namespace PaletteStar
             try
             {
 
-                // Reinterpreting the data as big-endian UTF-16 and re-encoding it as little-endian
-                // swaps the two bytes of every 16-bit word.
-                byte[] convertedData = System.Text.Encoding.Convert(
-                    System.Text.Encoding.BigEndianUnicode,
-                    System.Text.Encoding.Unicode,
-                    data);
+                // Swap the two bytes of every 16-bit word.
+                byte[] convertedData = SwapWordBytes(data);
 
                 int byteCount = 1;
                 // Skip version
@@ -181,18 +177,31 @@ namespace PaletteStar
                 result.AddRange(BitConverter.GetBytes((UInt16)0));
             }
 
-            // BitConverter builds the data little-endian; the UTF-16 conversion then swaps every
-            // byte pair into the file's big-endian order.
+            // BitConverter builds the data little-endian; swapping every byte pair gives the
+            // file's big-endian order.
             byte[] convertedData = new byte[result.Count];
             result.CopyTo(convertedData);
-            convertedData = System.Text.Encoding.Convert(
-                System.Text.Encoding.Unicode,
-                System.Text.Encoding.BigEndianUnicode,
-                convertedData);
+            convertedData = SwapWordBytes(convertedData);
 
 
             return convertedData;
 
+        }
+
+        /// <summary>
+        /// Swaps the two bytes of every 16-bit word. Done by hand: a UTF-16 text conversion
+        /// replaces words that are lone surrogates (0xD800-0xDFFF), so a channel of 216-223 came
+        /// out as 255.
+        /// </summary>
+        private static byte[] SwapWordBytes(byte[] data)
+        {
+            byte[] swapped = new byte[data.Length];
+            for (int i = 0; i + 1 < data.Length; i += 2)
+            {
+                swapped[i] = data[i + 1];
+                swapped[i + 1] = data[i];
+            }
+            return swapped;
         }
 
         /// <summary>
