@@ -293,7 +293,7 @@ namespace PaletteStar
 
         private void imagesTabPage_Enter(object sender, System.EventArgs e)
 		{
-            openFileDialog1.Filter = "All Picture Files|*.BMP;*.JPG;*.JPEG;*.JPE;*.JFIF;*.GIF;*.TIFF;*.TIF;*.PNG;*.ICO|JPEG (*.JPG;*.JPEG;*.JPE;*.JFIF)|*.JPG;*.JPEG;*.JPE;*.JFIF|GIF (*.GIF)|*.GIF|PNG (*.PNG)|*.PNG|TIFF (*.TIFF;*.TIF)|*.TIFF;*.TIF";
+            openFileDialog1.Filter = "All Picture Files|*.BMP;*.JPG;*.JPEG;*.JPE;*.JFIF;*.GIF;*.TIFF;*.TIF;*.PNG;*.ICO;*.bmp;*.jpg;*.jpeg;*.jpe;*.jfif;*.gif;*.tiff;*.tif;*.png;*.ico|JPEG (*.JPG;*.JPEG;*.JPE;*.JFIF)|*.JPG;*.JPEG;*.JPE;*.JFIF;*.jpg;*.jpeg;*.jpe;*.jfif|GIF (*.GIF)|*.GIF;*.gif|PNG (*.PNG)|*.PNG;*.png|TIFF (*.TIFF;*.TIF)|*.TIFF;*.TIF;*.tiff;*.tif";
 
 			openFileDialog1.Multiselect = true;
 			openFileDialog1.FileName = "";

@@ -821,7 +821,7 @@ namespace PaletteStar
 		private void openToolStripMenuItem_Click(object sender, EventArgs e)
 		{
 			var openFileDialog = new OpenFileDialog();
-			openFileDialog.Filter = "Palette Star Project (.xpj)|*.xpj|Colour Library File (.xcl)|*.xcl|Adobe ACO File (.aco)|*.aco|Colour Palette File (.xcp)|*.xcp|Colour Palette Printout (.xpp)|*.xpp|All Picture Files|*.BMP;*.JPG;*.JPEG;*.JPE;*.JFIF;*.GIF;*.TIFF;*.TIF;*.PNG;*.ICO|JPEG (*.JPG;*.JPEG;*.JPE;*.JFIF)|*.JPG;*.JPEG;*.JPE;*.JFIF|GIF (*.GIF)|*.GIF|PNG (*.PNG)|*.PNG|TIFF (*.TIFF;*.TIF)|*.TIFF;*.TIF";
+			openFileDialog.Filter = "Palette Star Project (.xpj)|*.xpj|Colour Library File (.xcl)|*.xcl|Adobe ACO File (.aco)|*.aco|Colour Palette File (.xcp)|*.xcp|Colour Palette Printout (.xpp)|*.xpp|All Picture Files|*.BMP;*.JPG;*.JPEG;*.JPE;*.JFIF;*.GIF;*.TIFF;*.TIF;*.PNG;*.ICO;*.bmp;*.jpg;*.jpeg;*.jpe;*.jfif;*.gif;*.tiff;*.tif;*.png;*.ico|JPEG (*.JPG;*.JPEG;*.JPE;*.JFIF)|*.JPG;*.JPEG;*.JPE;*.JFIF;*.jpg;*.jpeg;*.jpe;*.jfif|GIF (*.GIF)|*.GIF;*.gif|PNG (*.PNG)|*.PNG;*.png|TIFF (*.TIFF;*.TIF)|*.TIFF;*.TIF;*.tiff;*.tif";
 			openFileDialog.RestoreDirectory = true;
 			openFileDialog.FilterIndex = 1;
 			try
