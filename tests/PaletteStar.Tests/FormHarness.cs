@@ -79,6 +79,14 @@ namespace PaletteStar.Tests
             return until();
         }
 
+        /// <summary>A new empty folder for a test's files.</summary>
+        public static string NewDir()
+        {
+            string dir = System.IO.Path.Combine(System.IO.Path.GetTempPath(), Guid.NewGuid().ToString("N"));
+            System.IO.Directory.CreateDirectory(dir);
+            return dir;
+        }
+
         public static object Call(object target, string method, params object[] args)
         {
             MethodInfo m = target.GetType().GetMethods(BindingFlags.Instance | BindingFlags.Static | BindingFlags.Public | BindingFlags.NonPublic)

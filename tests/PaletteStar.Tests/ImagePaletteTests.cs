@@ -16,9 +16,7 @@ namespace PaletteStar.Tests
         /// <summary>Three flat blocks and a band of gradient, saved as a PNG in a fresh folder.</summary>
         private static string MakeImage()
         {
-            string dir = Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString("N"));
-            Directory.CreateDirectory(dir);
-            string file = Path.Combine(dir, "blocks.png");
+            string file = Path.Combine(FormHarness.NewDir(), "blocks.png");
             using (Bitmap b = new Bitmap(120, 60))
             {
                 for (int x = 0; x < 120; x++)

@@ -24,17 +24,10 @@ namespace PaletteStar.Tests
 
         private static readonly MouseEventArgs LeftClick = new MouseEventArgs(MouseButtons.Left, 1, 1, 1, 0);
 
-        private static string NewDir()
-        {
-            string dir = Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString("N"));
-            Directory.CreateDirectory(dir);
-            return dir;
-        }
-
         /// <summary>A 120x80 PNG, red on its left half and blue on its right, and a 100x70 green BMP.</summary>
         private static string[] MakeImages()
         {
-            string dir = NewDir();
+            string dir = FormHarness.NewDir();
             string[] files = { Path.Combine(dir, "twotone.png"), Path.Combine(dir, "green.bmp") };
             using (Bitmap b = new Bitmap(120, 80))
             {
@@ -273,7 +266,7 @@ namespace PaletteStar.Tests
                 OpenTwoTone(form);
                 Assert.False(FormHarness.Get<Button>(form, "btnSaveImage").Enabled);
 
-                string dir = NewDir();
+                string dir = FormHarness.NewDir();
                 foreach (ImageFormat format in new[] { ImageFormat.Jpeg, ImageFormat.Bmp, ImageFormat.Gif, ImageFormat.Png })
                 {
                     string file = Path.Combine(dir, "saved." + (format == ImageFormat.Jpeg ? "jpg" : format.ToString().ToLower()));
@@ -416,7 +409,7 @@ namespace PaletteStar.Tests
                 Assert.False(FormHarness.Get<ToolStripMenuItem>(form, "saveColourLibraryToolStripMenuItem").Enabled);
                 AddSwatches(form, Crimson, Blue, Lime);
                 int[] colors = LibraryColors(form);
-                string dir = NewDir();
+                string dir = FormHarness.NewDir();
 
                 // File type 0 is .aco, and the dialog starts on .xcl.
                 foreach (string file in new[] { Path.Combine(dir, "lib.aco"), Path.Combine(dir, "lib.xcl") })
@@ -441,7 +434,7 @@ namespace PaletteStar.Tests
             {
                 PaletteStarMainForm form = harness.Start();
                 AddSwatches(form, Red);
-                string file = Path.Combine(NewDir(), "corrupt.aco");
+                string file = Path.Combine(FormHarness.NewDir(), "corrupt.aco");
                 File.WriteAllBytes(file, new byte[] { 0, 1, 0, 9, 0, 0, 0xff });
 
                 FormHarness.Call(form, "openFile", file);

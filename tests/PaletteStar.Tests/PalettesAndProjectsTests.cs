@@ -20,13 +20,6 @@ namespace PaletteStar.Tests
         private static readonly Color Blue = Color.FromArgb(40, 60, 200);
         private static readonly Color Yellow = Color.FromArgb(230, 200, 50);
 
-        private static string NewDir()
-        {
-            string dir = Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString("N"));
-            Directory.CreateDirectory(dir);
-            return dir;
-        }
-
         /// <summary>Four flat colour blocks, 40 pixels each, saved as dir/blocks.png.</summary>
         private static string MakeImage(string dir)
         {
@@ -231,7 +224,7 @@ namespace PaletteStar.Tests
             using (FormHarness h = new FormHarness())
             {
                 PaletteStarMainForm form = h.Start();
-                FormHarness.Call(form, "openImagesFromFileNames", new object[] { new[] { MakeImage(NewDir()) } });
+                FormHarness.Call(form, "openImagesFromFileNames", new object[] { new[] { MakeImage(FormHarness.NewDir()) } });
                 NewPalette(form, "Warm", Red);
                 h.Answers.Enqueue(DialogResult.Cancel);
                 h.Answers.Enqueue(DialogResult.OK);
@@ -257,7 +250,7 @@ namespace PaletteStar.Tests
                 PaletteStarMainForm form = h.Start();
                 FormHarness.Call(form, "createNewPalette", "Warm", NamingScheme.Hex, ColorBorderStyle.Oval3D, null,
                     new[] { Red, Yellow }, new[] { new Size(106, 43), new Size(70, 28) });
-                string file = Path.Combine(NewDir(), "warm.xcp");
+                string file = Path.Combine(FormHarness.NewDir(), "warm.xcp");
 
                 FormHarness.Call(form, "saveColorPalette", form.tbcPalettes.TabPages[0], File.Create(file));
                 FormHarness.Call(form, "openFile", file);
@@ -283,7 +276,7 @@ namespace PaletteStar.Tests
                 Button save = FormHarness.Get<Button>(form, "btnSavePalette");
                 Assert.False(save.Enabled);
 
-                string file = Path.Combine(NewDir(), "warm.xcp");
+                string file = Path.Combine(FormHarness.NewDir(), "warm.xcp");
                 FormHarness.Call(form, "saveColorPalette", form.tbcPalettes.TabPages[0], File.Create(file));
                 FormHarness.Call(form, "openFile", file);
 
@@ -299,7 +292,7 @@ namespace PaletteStar.Tests
         {
             using (FormHarness h = new FormHarness())
             {
-                string dir = NewDir();
+                string dir = FormHarness.NewDir();
                 PaletteStarMainForm form = h.Start();
                 FormHarness.Call(form, "openImagesFromFileNames", new object[] { new[] { MakeImage(dir) } });
                 FormHarness.Call(form, "addColorToRightPanel", Red, false);
@@ -340,7 +333,7 @@ namespace PaletteStar.Tests
         {
             using (FormHarness h = new FormHarness())
             {
-                string dir = NewDir();
+                string dir = FormHarness.NewDir();
                 PaletteStarMainForm form = h.Start();
                 FormHarness.Call(form, "openImagesFromFileNames", new object[] { new[] { MakeImage(dir) } });
                 FormHarness.Call(form, "addColorToRightPanel", Red, false);
@@ -372,7 +365,7 @@ namespace PaletteStar.Tests
         {
             using (FormHarness h = new FormHarness())
             {
-                string dir = NewDir();
+                string dir = FormHarness.NewDir();
                 PaletteStarMainForm form = h.Start();
                 NewPalette(form, "Warm", Red);
                 form.projectSavePath = dir + "//";
@@ -393,7 +386,7 @@ namespace PaletteStar.Tests
         {
             using (FormHarness h = new FormHarness())
             {
-                string dir = NewDir();
+                string dir = FormHarness.NewDir();
                 PaletteStarMainForm form = h.Start();
                 NewPalette(form, "Cool", Green, Blue);
                 PageWith(form, "Sheet", form.tbcPalettes.TabPages[0], "Leaf", "Sky");
@@ -432,7 +425,7 @@ namespace PaletteStar.Tests
                 TabPage palette = form.tbcPalettes.TabPages[0];
                 SwatchButton(palette, 2, 0, "btnMoveLeft_Click");
                 PageWith(form, "Sheet", palette, "Brick", "Sky", "Leaf");
-                string xpp = Path.Combine(NewDir(), "sheet.xpp");
+                string xpp = Path.Combine(FormHarness.NewDir(), "sheet.xpp");
 
                 FormHarness.Call(form, "savePrintout", Pages(form).TabPages[0], File.Create(xpp));
 
