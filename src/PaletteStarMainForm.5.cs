@@ -14,7 +14,7 @@ namespace PaletteStar
 	public partial class PaletteStarMainForm : Form
 	{
 		public static string softwareNameVersion = "Palette Star 1.0";
-		private static string licenceRegistrationURL = System.Configuration.ConfigurationManager.AppSettings["licenceRegistrationURL"] ?? "http://www.product-site.example/registerLicence.php";
+		private static string licenceRegistrationURL = "http://www.product-site.example/registerLicence.php";
 		private static string licenceFileName = Application.StartupPath + "\\licence.lic";
 		private static string licenceKeyPass = "LICENCE_KEY_PASSPHRASE";
 

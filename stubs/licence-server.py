@@ -1,7 +1,8 @@
 #!/usr/bin/env python3
-# Stand-in for the licence server behind licenceRegistrationURL (src/App.config).
+# Stand-in for the licence server that Help > Register asks (licenceRegistrationURL).
 # A small replacement written from the program's caller (bwConnect_DoWork): it
-# answers every registration request with the refusal "invalid".
+# answers every request, whatever its path, with the refusal "invalid".
+# The program reaches it as a proxy: run the program with http_proxy=http://127.0.0.1:8808.
 # Run: python3 stubs/licence-server.py [port]   (default 8808, bound to 127.0.0.1)
 import sys
 from http.server import BaseHTTPRequestHandler, HTTPServer

@@ -2,6 +2,7 @@ using System;
 using System.Diagnostics;
 using System.IO;
 using System.Linq;
+using System.Net;
 using System.Windows.Forms;
 using Xunit;
 
@@ -15,6 +16,8 @@ namespace PaletteStar.Tests
         public void RegisterHandsTheKeyToTheLicenceServerWhichRefusesItBehindTheConnectingBox()
         {
             Process server = Process.Start(new ProcessStartInfo("python3", Path.Combine(Stubs, "licence-server.py")) { UseShellExecute = false });
+            IWebProxy proxy = WebRequest.DefaultWebProxy;
+            WebRequest.DefaultWebProxy = new WebProxy("http://127.0.0.1:8808");
             try
             {
                 System.Threading.Thread.Sleep(1000);
@@ -33,6 +36,7 @@ namespace PaletteStar.Tests
             }
             finally
             {
+                WebRequest.DefaultWebProxy = proxy;
                 if (!server.HasExited)
                     server.Kill();
             }
