@@ -189,9 +189,7 @@ namespace PaletteStar
         }
 
         /// <summary>
-        /// Swaps the two bytes of every 16-bit word. Done by hand: a UTF-16 text conversion
-        /// replaces words that are lone surrogates (0xD800-0xDFFF), so a channel of 216-223 came
-        /// out as 255.
+        /// Swaps the two bytes of every 16-bit word.
         /// </summary>
         private static byte[] SwapWordBytes(byte[] data)
         {

@@ -151,7 +151,6 @@ namespace PaletteStar.Tests
             return s.ToArray();
         }
 
-        // Job 2
         [Fact]
         public void OpenImagesFillsTheGridShowsTheFirstAndAThumbnailClickOrDeleteChangesWhatIsShown()
         {
@@ -190,7 +189,6 @@ namespace PaletteStar.Tests
             }
         }
 
-        // Job 2
         [Fact]
         public void MovingOverTheImagePreviewsThePixelInTheStatusStripAndAClickAddsItToTheLibrary()
         {
@@ -215,7 +213,6 @@ namespace PaletteStar.Tests
             }
         }
 
-        // Job 3
         [Fact]
         public void ZoomIsRefusedUnregisteredAndPastTheCheckScalesTheShownImage()
         {
@@ -256,7 +253,6 @@ namespace PaletteStar.Tests
             }
         }
 
-        // Job 5
         [Fact]
         public void SaveImagePastTheCheckWritesJpegBmpGifAndPng()
         {
@@ -284,7 +280,6 @@ namespace PaletteStar.Tests
             }
         }
 
-        // Job 9
         [Fact]
         public void ASwatchClickSelectsOnTheImagesTabAndLoadsTheWheelOrPickerOnTheirTabsAndNewEmptiesTheLibrary()
         {
@@ -399,7 +394,6 @@ namespace PaletteStar.Tests
             }
         }
 
-        // Job 10
         [Fact]
         public void ALibrarySavedPastTheCheckAsAcoOrXclOpensAgainWithTheSameColours()
         {

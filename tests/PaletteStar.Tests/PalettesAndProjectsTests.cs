@@ -10,7 +10,7 @@ using Xunit;
 namespace PaletteStar.Tests
 {
     /// <summary>
-    /// Jobs 11 (Palettes tab), 12 (palette files) and 15 (projects), run through the main form.
+    /// The Palettes tab, palette files and projects, run through the main form.
     /// Saves sit behind the licence check, so they are reached by calling the code behind it.
     /// </summary>
     public class PalettesAndProjectsTests
@@ -87,7 +87,6 @@ namespace PaletteStar.Tests
             return tlp.Controls[palette].Controls["flpColorFlowLayoutPanel"].Controls.Cast<Control>().Where(c => c.Name != "pnlSpacer").ToArray();
         }
 
-        // Job 11
         [Fact]
         public void NewPaletteFromTheDialogThenALibraryColourAddedWithTheSizeDialog()
         {
@@ -241,7 +240,6 @@ namespace PaletteStar.Tests
             }
         }
 
-        // Job 12
         [Fact]
         public void APaletteSavedAsXcpOpensAgainWithItsNameSchemeBorderColoursAndSizes()
         {
@@ -286,7 +284,6 @@ namespace PaletteStar.Tests
             }
         }
 
-        // Job 15
         [Fact]
         public void AProjectSavedAndOpenedAgainGivesBackImagesLibraryPalettesAndPagesWithoutAStar()
         {

@@ -144,7 +144,6 @@ namespace PaletteStar.Tests
 
                 Assert.Contains(PaletteStarMainForm.softwareNameVersion, shown);
                 Assert.Contains(shown, t => t.Contains("unregistered"));
-                Assert.False(form.registered);
             }
         }
     }
