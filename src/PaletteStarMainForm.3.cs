@@ -163,17 +163,17 @@ namespace PaletteStar
 		}
 
 		/// <summary>
-		/// Runs on a worker thread. It only reads the image, and it leaves e.Result null when
-		/// nothing is displayed or the palette is already for this image. The completed handler
-		/// repeats the same checks, so it never casts that null.
+		/// Runs on a worker thread. It only reads workerImage, the image shown when it was started,
+		/// and it leaves e.Result null when nothing is displayed or the palette is already for
+		/// that image.
 		/// </summary>
 		private void createPaletteBackgroundWorker_DoWork(object sender, System.ComponentModel.DoWorkEventArgs e)
 		{
 			if (zmpMainImageViewer.IsImageDisplayed)
 			{
-				if(paletteImage != this.selectedImage)
+				if(paletteImage != workerImage)
 				{
-					Color[] colors = ImageFunctions.getImageColors((Bitmap)selectedImage.originalFullImage);
+					Color[] colors = ImageFunctions.getImageColors((Bitmap)workerImage.originalFullImage);
 
                     // Pass the result of the operation (in this case, the sorted colors[]) 
                     // to the RunWorkerCompleted event 
@@ -191,10 +191,13 @@ namespace PaletteStar
 		{
 			if (zmpMainImageViewer.IsImageDisplayed)
 			{
-				// The image may change between DoWork and completion, so these checks are
-				// evaluated again here. If they give a different answer, e.Result could be null
-				// when it is passed on.
-				if(paletteImage != this.selectedImage)
+				// The image may change between DoWork and completion: the worker then starts
+				// again for the image now shown, and the wait dialog stays until it completes.
+				if(workerImage != this.selectedImage)
+				{
+					workerImage = this.selectedImage;
+					createPaletteBackgroundWorker.RunWorkerAsync();
+				}else if(paletteImage != this.selectedImage)
 				{
 					Color[] colors = (Color[])e.Result;
 					updatePaletteTab(colors);
@@ -216,10 +219,14 @@ namespace PaletteStar
 
 		/// <summary>
 		/// The wait dialog has to exist before RunWorkerAsync, because the completion path disposes
-		/// it. If the worker is still busy when the tab is entered again, RunWorkerAsync throws.
+		/// it. If the worker is still busy when the tab is entered again, its wait dialog is still
+		/// up and its completion updates the palette, so nothing more is started.
 		/// </summary>
 		private void imagePaletteTabPage_Enter(object sender, System.EventArgs e)
 		{
+            if (createPaletteBackgroundWorker.IsBusy)
+                return;
+
             //show the wait dialog and start the worker that updates the palette.
             waitDialogMessage = "Please wait while the best matching 256 colours are drawn.";
             wait = new PaletteWaitMessage((this));
@@ -227,6 +234,7 @@ namespace PaletteStar
 
             //We also need to update the palette when the image palette tab page is entered.
             //This is so that, when changing between tabs, the palette is updated.
+                workerImage = this.selectedImage;
                 createPaletteBackgroundWorker.RunWorkerAsync();
             
 		}

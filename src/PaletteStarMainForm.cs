@@ -261,6 +261,7 @@ namespace PaletteStar
         /// </summary>
         public ArrayList tempImageStreams;
         private PaletteWaitMessage wait;
+        private ThumbnailGridItem workerImage;
         private Point selectedPoint;
         private ColorWheel myColorWheel;
         /// <summary>

@@ -52,6 +52,38 @@ namespace PaletteStar.Tests
         }
 
         [Fact]
+        public void EnteringTheTabAgainWhileTheWorkerIsBusyShowsThePaletteOfTheImageShownMeanwhile()
+        {
+            using (FormHarness harness = new FormHarness())
+            {
+                PaletteStarMainForm form = harness.Start();
+                string green = Path.Combine(FormHarness.NewDir(), "green.png");
+                using (Bitmap b = new Bitmap(40, 40))
+                {
+                    using (Graphics g = Graphics.FromImage(b))
+                        g.Clear(Blocks[1]);
+                    b.Save(green, ImageFormat.Png);
+                }
+                FormHarness.Call(form, "openImagesFromFileNames", new object[] { new[] { MakeImage(), green } });
+                Assert.True(FormHarness.Pump(() => FormHarness.Get<ZoomPicBox>(form, "zmpMainImageViewer").IsImageDisplayed));
+                TabControl tabs = FormHarness.Get<TabControl>(form, "mainTabControl");
+
+                // The worker starts for "blocks"; before it reports back, "green" is shown and the tab entered again.
+                tabs.SelectedTab = FormHarness.Get<TabPage>(form, "imagePaletteTabPage");
+                tabs.SelectedTab = FormHarness.Get<TabPage>(form, "imagesTabPage");
+                ThumbnailGridItem greenItem = form.thumbnails.Cast<ThumbnailGridItem>().Single(t => t.originalImageName == "green");
+                form.changeDisplayedImage(greenItem);
+                tabs.SelectedTab = FormHarness.Get<TabPage>(form, "imagePaletteTabPage");
+
+                Assert.True(FormHarness.Pump(() => !Application.OpenForms.OfType<PaletteWaitMessage>().Any()));
+                Assert.Contains("\"green\"", FormHarness.Get<Label>(form, "lblImagePaletteStatus").Text);
+                Assert.Same(greenItem, FormHarness.Get<ThumbnailGridItem>(form, "paletteImage"));
+                TableLayoutPanel swatches = FormHarness.Get<TableLayoutPanel>(form, "tlpImagePalettePanel");
+                Assert.DoesNotContain(swatches.Controls.Cast<Control>(), c => c.BackColor == Blocks[0]);
+            }
+        }
+
+        [Fact]
         public void ImagePaletteTabWithNoImageSaysSoAndClosesTheWaitBox()
         {
             using (FormHarness harness = new FormHarness())
