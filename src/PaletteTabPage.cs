@@ -306,13 +306,14 @@ namespace PaletteStar
         }
 
         /// <summary>
-        /// Moves the swatch one place to the left in the flow panel's child order.
+        /// Moves the swatch one place to the left in the flow panel's child order; the first
+        /// swatch moves to the end.
         /// </summary>
         private void btnMoveLeft_Click(object sender, EventArgs e)
         {
             Button button = (Button)sender;
             Control childControl = button.Parent.Parent;
-            this.flpColorFlowPanel.Controls.SetChildIndex(childControl, this.flpColorFlowPanel.Controls.IndexOf(childControl) - 1);
+            this.flpColorFlowPanel.Controls.SetChildIndex(childControl, (this.flpColorFlowPanel.Controls.IndexOf(childControl) + this.flpColorFlowPanel.Controls.Count - 1) % this.flpColorFlowPanel.Controls.Count);
         }
 
         /*method to format colors on pictureboxes*/

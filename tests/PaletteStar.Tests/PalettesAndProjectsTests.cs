@@ -193,12 +193,14 @@ namespace PaletteStar.Tests
                 Assert.Equal(new[] { Red, Blue, Green }, Colors(palette));
                 SwatchButton(palette, 2, 2, "btnMoveRight_Click");
                 Assert.Equal(new[] { Green, Red, Blue }, Colors(palette));
+                SwatchButton(palette, 0, 0, "btnMoveLeft_Click");
+                Assert.Equal(new[] { Red, Blue, Green }, Colors(palette));
 
                 SwatchButton(palette, 1, 1, "btnRemove_Click");
-                Assert.Equal(new[] { Green, Blue }, Colors(palette));
+                Assert.Equal(new[] { Red, Green }, Colors(palette));
                 Assert.Equal(2, FormHarness.Get<int>(palette, "intCountColors"));
                 PColorPalette model = FormHarness.Get<PColorPalette>(palette, "pColorPalette");
-                Assert.Equal(new[] { Green, Blue }, model.Items.Select(i => Color.FromArgb(i.Red, i.Green, i.Blue)).OrderBy(c => c.R).ToArray());
+                Assert.Equal(new[] { Green, Red }, model.Items.Select(i => Color.FromArgb(i.Red, i.Green, i.Blue)).OrderBy(c => c.R).ToArray());
             }
         }
 
