@@ -379,36 +379,36 @@ namespace PaletteStar
 		
 		private void openColourLibraryToolStripMenuItem_Click(object sender, EventArgs e)
 		{
+			OpenFileDialog openLibraryFileDialog = new OpenFileDialog();
+			openLibraryFileDialog.DefaultExt = ".aco";
+			openLibraryFileDialog.Filter = "Colour Library files (*.xcl)|*.xcl|Adobe ACO files (*.aco)|*.aco";
+			openLibraryFileDialog.FilterIndex = 1;
+
+			if (openLibraryFileDialog.ShowDialog() != DialogResult.OK)
+				return;
+
 			colorPanelSelectAll();
-			// The library is cleared before anything is loaded, and loading only goes ahead when
-			// the clear succeeds. Otherwise the selection made just before is undone, so the
-			// user's library looks unchanged.
+			// The library is cleared once a file is chosen, and loading only goes ahead when the
+			// clear succeeds. Otherwise the selection made just before is undone, so the user's
+			// library looks unchanged.
 			bool result = colorPanelStartDeleteAll(false);
 			if (result)
 			{
-				OpenFileDialog openLibraryFileDialog = new OpenFileDialog();
-				openLibraryFileDialog.DefaultExt = ".aco";
-				openLibraryFileDialog.Filter = "Colour Library files (*.xcl)|*.xcl|Adobe ACO files (*.aco)|*.aco";
-				openLibraryFileDialog.FilterIndex = 1;
-				
-				if (openLibraryFileDialog.ShowDialog() == DialogResult.OK)
+				Stream openLibraryFileStream = openLibraryFileDialog.OpenFile();
+				FileInfo finfo = new FileInfo(openLibraryFileDialog.FileName);
+				// The format is chosen from the file extension, not from the filter index.
+				// ToLower makes the match case-insensitive.
+				string filenameext = finfo.Extension.ToLower();
+				if (filenameext != null)
 				{
-					Stream openLibraryFileStream = openLibraryFileDialog.OpenFile();
-					FileInfo finfo = new FileInfo(openLibraryFileDialog.FileName);
-					// The format is chosen from the file extension, not from the filter index.
-					// ToLower makes the match case-insensitive.
-					string filenameext = finfo.Extension.ToLower();
-					if (filenameext != null)
+					switch (filenameext)
 					{
-						switch (filenameext)
-						{
-							case ".aco":
-								openACOFileFromStream(openLibraryFileStream);
-								break;
-							case ".xcl":
-								openColorLibraryFromStream(openLibraryFileStream);
-								break;
-						}
+						case ".aco":
+							openACOFileFromStream(openLibraryFileStream);
+							break;
+						case ".xcl":
+							openColorLibraryFromStream(openLibraryFileStream);
+							break;
 					}
 				}
 			}
@@ -608,6 +608,7 @@ namespace PaletteStar
 			pnlNew.MouseEnter += colourPaletteMouseEnter;
 			pnlNew.MouseLeave += colourPaletteMouseLeave;
 			pnlColorLibrary.Controls.Add(pnlNew);
+			allSelected = false;
 			setProjectChangesMade();
 		}
 		

@@ -357,6 +357,22 @@ namespace PaletteStar.Tests
         }
 
         [Fact]
+        public void AColourAddedAfterSelectAllArrivesUnselectedAndClearSelectedKeepsIt()
+        {
+            using (FormHarness harness = new FormHarness())
+            {
+                PaletteStarMainForm form = harness.Start();
+                AddSwatches(form, Red, Blue, Green);
+                Menu(form, "selectAllToolStripMenuItem1_Click");
+                AddSwatches(form, Lime);
+
+                harness.Answers.Enqueue(DialogResult.Yes);
+                Menu(form, "clearSelectedToolStripMenuItem1_Click");
+                Assert.Equal(new[] { Lime.ToArgb() }, LibraryColors(form));
+            }
+        }
+
+        [Fact]
         public void InvertSelectionSwapsTheSelectionAndFromNoneSelectsAllSoClearSelectedEmptiesTheLibrary()
         {
             using (FormHarness harness = new FormHarness())
@@ -418,6 +434,30 @@ namespace PaletteStar.Tests
                     Assert.Equal(colors, LibraryColors(form));
                 }
                 Assert.Equal("PColorLibrary", System.Xml.Linq.XDocument.Load(Path.Combine(dir, "lib.xcl")).Root.Name.LocalName);
+            }
+        }
+
+        [Fact]
+        public void OpenLibraryCancelledKeepsTheLibraryAndAChosenFileReplacesIt()
+        {
+            using (FormHarness harness = new FormHarness())
+            {
+                PaletteStarMainForm form = harness.Start();
+                AddSwatches(form, Red, Blue);
+                harness.OnForm = f =>
+                {
+                    Button cancel = f.Controls.OfType<Button>().FirstOrDefault(b => b.Text == "Cancel");
+                    cancel?.PerformClick();
+                    return cancel != null;
+                };
+                Menu(form, "openColourLibraryToolStripMenuItem_Click");
+                Assert.Equal(new[] { Red.ToArgb(), Blue.ToArgb() }, LibraryColors(form));
+
+                string file = Path.Combine(FormHarness.NewDir(), "lib.aco");
+                File.WriteAllBytes(file, AdobeAco(true, Crimson, Lime));
+                harness.OnForm = AnswerFileDialog(file);
+                Menu(form, "openColourLibraryToolStripMenuItem_Click");
+                Assert.Equal(new[] { Crimson.ToArgb(), Lime.ToArgb() }, LibraryColors(form));
             }
         }
 
