@@ -18,7 +18,10 @@ namespace PaletteStar.Tests
             return form;
         }
 
-        /// <summary>Answers the next dialog of type T by running act, then pressing its OK button.</summary>
+        /// <summary>
+        /// Answers the next dialog of type T by running act, then pressing its OK button, and its
+        /// Cancel button if OK was refused and left the dialog up.
+        /// </summary>
         internal static void OnDialog<T>(FormHarness harness, Action<T> act) where T : Form
         {
             harness.OnForm = f =>
@@ -27,6 +30,8 @@ namespace PaletteStar.Tests
                     return false;
                 act((T)f);
                 FormHarness.Get<Button>(f, "btnOK").PerformClick();
+                if (f.DialogResult == DialogResult.None)
+                    FormHarness.Get<Button>(f, "btnCancel").PerformClick();
                 return true;
             };
         }
@@ -64,15 +69,7 @@ namespace PaletteStar.Tests
             using (FormHarness harness = new FormHarness())
             {
                 PaletteStarMainForm form = harness.Start();
-                harness.OnForm = f =>
-                {
-                    if (!(f is AddPage))
-                        return false;
-                    FormHarness.Get<Button>(f, "btnOK").PerformClick();
-                    if (f.Visible)
-                        FormHarness.Get<Button>(f, "btnCancel").PerformClick();
-                    return true;
-                };
+                OnDialog<AddPage>(harness, d => { });
                 FormHarness.Call(form, "btnAddPage_Click", null, EventArgs.Empty);
 
                 Assert.Equal(2, harness.Captions.Count);

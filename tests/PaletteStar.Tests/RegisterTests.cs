@@ -48,15 +48,7 @@ namespace PaletteStar.Tests
             using (FormHarness harness = new FormHarness())
             {
                 PaletteStarMainForm form = harness.Start();
-                harness.OnForm = f =>
-                {
-                    if (!(f is RegisterLicenceKey))
-                        return false;
-                    FormHarness.Get<Button>(f, "btnOK").PerformClick();
-                    if (f.Visible)
-                        FormHarness.Get<Button>(f, "btnCancel").PerformClick();
-                    return true;
-                };
+                PrintoutTests.OnDialog<RegisterLicenceKey>(harness, d => { });
                 FormHarness.Call(form, "registerToolStripMenuItem_Click", null, EventArgs.Empty);
 
                 Assert.Equal(new[] { "Unregistered", "" }, harness.Captions);
