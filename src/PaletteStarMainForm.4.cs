@@ -740,12 +740,12 @@ namespace PaletteStar
 				newPageTab.addPalette(newPaletteTab);
 				// The colour IDs and names typed on the page come back in the order savePrintout wrote them.
 				int item = 0;
-				foreach (Control colorPanel in newPageTab.tlpPalettesPrintout.Controls[newPageTab.tlpPalettesPrintout.Controls.Count - 1].Controls["flpColorFlowLayoutPanel"].Controls)
+				foreach (ColorPanel colorPanel in newPageTab.tlpPalettesPrintout.Controls[newPageTab.tlpPalettesPrintout.Controls.Count - 1].Controls["flpColorFlowLayoutPanel"].Controls)
 				{
 					if (!colorPanel.Name.Equals("pnlSpacer"))
 					{
-						((ColorPanel)colorPanel).txtColorRGBHSL.Text = pColPal.Items[item].ColorID;
-						((ColorPanel)colorPanel).txtColorName.Text = pColPal.Items[item++].ColorName;
+						colorPanel.txtColorRGBHSL.Text = pColPal.Items[item].ColorID;
+						colorPanel.txtColorName.Text = pColPal.Items[item++].ColorName;
 					}
 				}
 			}
