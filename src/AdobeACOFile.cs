@@ -22,12 +22,14 @@ namespace PaletteStar
                 // Swap the two bytes of every 16-bit word.
                 byte[] convertedData = SwapWordBytes(data);
 
+                // byteCount runs one past the start of each word: convertedData[byteCount] is the
+                // word's high byte, and a whole word is read from byteCount - 1.
                 int byteCount = 1;
                 // Skip version
                 byteCount += 2;
 
                 // Get color count
-                UInt16 colorCount = BitConverter.ToUInt16(data, byteCount);
+                UInt16 colorCount = BitConverter.ToUInt16(convertedData, byteCount - 1);
                 byteCount += 2;
 
                 // Make result array
@@ -62,7 +64,7 @@ namespace PaletteStar
                 }
 
                 byteCount += 2;
-                colorCount = BitConverter.ToUInt16(data, byteCount);
+                colorCount = BitConverter.ToUInt16(convertedData, byteCount - 1);
                 byteCount += 2;
 
                 for (UInt16 count = 0; count < colorCount; count++)
@@ -79,9 +81,9 @@ namespace PaletteStar
 
                     // The stored name length counts UTF-16 characters including the terminating
                     // null. For example, a length of 5 gives (5-1)*2 = 8 bytes of text.
-                    int bytesInNextColorName = (BitConverter.ToUInt16(data, byteCount) - 1) * 2;
+                    int bytesInNextColorName = (BitConverter.ToUInt16(convertedData, byteCount - 1) - 1) * 2;
                     byteCount += 2;
-                    string colorName = new string(uniEncoding.GetChars(data, byteCount, bytesInNextColorName));
+                    string colorName = new string(uniEncoding.GetChars(convertedData, byteCount - 1, bytesInNextColorName));
                     byteCount += bytesInNextColorName;
 
                     byteCount += 2;

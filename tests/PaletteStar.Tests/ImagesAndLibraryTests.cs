@@ -116,13 +116,23 @@ namespace PaletteStar.Tests
             return aco.GetMethods(BindingFlags.Static | BindingFlags.Public).First(m => m.Name == method && m.GetParameters().Length == args.Length).Invoke(null, args);
         }
 
-        private static int[] AcoColors(byte[] data)
+        private static object[] AcoRead(byte[] data, string field)
         {
-            return ((Array)AcoCall("ReadACOData", data)).Cast<object>().Select(o => ((Color)o.GetType().GetField("Color").GetValue(o)).ToArgb()).ToArray();
+            return ((Array)AcoCall("ReadACOData", data)).Cast<object>().Select(o => o.GetType().GetField(field).GetValue(o)).ToArray();
         }
 
-        /// <summary>An .aco file as Adobe writes it: big-endian, a version 1 block, then a version 2 block with names.</summary>
+        private static int[] AcoColors(byte[] data)
+        {
+            return AcoRead(data, "Color").Select(c => ((Color)c).ToArgb()).ToArray();
+        }
+
         private static byte[] AdobeAco(bool withVersion2, params Color[] colors)
+        {
+            return AdobeAco(withVersion2, "C", colors);
+        }
+
+        /// <summary>An .aco file as Adobe writes it: big-endian, a version 1 block, then a version 2 block naming each colour namePrefix and its red value.</summary>
+        private static byte[] AdobeAco(bool withVersion2, string namePrefix, params Color[] colors)
         {
             MemoryStream s = new MemoryStream();
             Action<int> word = w => { s.WriteByte((byte)(w >> 8)); s.WriteByte((byte)w); };
@@ -139,7 +149,7 @@ namespace PaletteStar.Tests
                     word(0);
                     if (version == 2)
                     {
-                        string name = "C" + c.R;
+                        string name = namePrefix + c.R;
                         word(0);
                         word(name.Length + 1);
                         foreach (char ch in name)
@@ -486,6 +496,17 @@ namespace PaletteStar.Tests
             Assert.Equal(expected, AcoColors(AdobeAco(true, Crimson, Color.FromArgb(0, 0, 128), Lime)));
             Assert.Equal(expected, AcoColors(AdobeAco(false, Crimson, Color.FromArgb(0, 0, 128), Lime)));
             Assert.Empty(AcoColors(AdobeAco(true, Crimson, Lime).Take(16).ToArray()));
+        }
+
+        [Fact]
+        public void AcoReaderReadsThreeHundredColoursAndLongNamesBeyondLatin1()
+        {
+            Color[] many = Enumerable.Range(0, 300).Select(i => Color.FromArgb(i % 256, i / 256, 9)).ToArray();
+            Assert.Equal(many.Select(c => c.ToArgb()), AcoColors(AdobeAco(false, many)));
+            Assert.Equal(many.Select(c => c.ToArgb()), AcoColors(AdobeAco(true, many)));
+
+            string greek = new string('\u03A9', 300);
+            Assert.Equal(new[] { greek + "220", greek + "100" }, AcoRead(AdobeAco(true, greek, Crimson, Lime), "ColorName"));
         }
 
         [Fact]
