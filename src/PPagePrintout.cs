@@ -96,13 +96,13 @@ namespace PaletteStar
 			Font minorHeaderFont = new Font("Microsoft Sans Serif", 8.25F, FontStyle.Bold, GraphicsUnit.Point, ((byte)(0)));
 			Font normalTextFont = new Font("Microsoft Sans Serif", 8.25F, FontStyle.Regular, GraphicsUnit.Point, ((byte)(0)));
 
-			string mainString = mainHeaderFont.ToString();
-			string minorString = minorHeaderFont.ToString();
-			string normalString = normalTextFont.ToString();
 			TypeConverter stringConverter = TypeDescriptor.GetConverter(typeof(System.Drawing.Font));
-			MainHeaderFont = stringConverter.ConvertToString(mainString);
-			MinorHeaderFont = stringConverter.ConvertToString(minorString);
-			NormalTextFont = stringConverter.ConvertToString(normalString);
+			MainHeaderFont = stringConverter.ConvertToString(mainHeaderFont);
+			MinorHeaderFont = stringConverter.ConvertToString(minorHeaderFont);
+			NormalTextFont = stringConverter.ConvertToString(normalTextFont);
+			mainHeaderFont.Dispose();
+			minorHeaderFont.Dispose();
+			normalTextFont.Dispose();
 		}
 
 		/// <summary>

@@ -1,4 +1,5 @@
 using System;
+using System.ComponentModel;
 using System.Drawing;
 using System.IO;
 using System.Linq;
@@ -127,6 +128,17 @@ namespace PaletteStar.Tests
                 Assert.Equal(new[] { "B-1", "#000080" }, back.Select(c => c.txtColorRGBHSL.Text));
                 Assert.Equal(new[] { "Sky", "Type A Name" }, back.Select(c => c.txtColorName.Text));
             }
+        }
+
+        [Fact]
+        public void DefaultPageSettingsKeepFontsThatTheFontConverterReadsBack()
+        {
+            PageSettings settings = new PageSettings();
+            TypeConverter converter = TypeDescriptor.GetConverter(typeof(Font));
+            Font[] fonts = new[] { settings.MainHeaderFont, settings.MinorHeaderFont, settings.NormalTextFont }.Select(s => (Font)converter.ConvertFromString(s)).ToArray();
+
+            Assert.Equal(new[] { 12f, 8.25f, 8.25f }, fonts.Select(f => f.Size));
+            Assert.Equal(new[] { true, true, false }, fonts.Select(f => f.Bold));
         }
 
         [Fact]
