@@ -129,6 +129,9 @@ namespace PaletteStar
         this.txtProjectName.Text.Contains(">") ||
         this.txtProjectName.Text.Contains("|"))
       {
+        // What is removed was just typed or pasted before the caret, so the caret keeps its
+        // distance from the end of the name.
+        int caretFromEnd = this.txtProjectName.TextLength - this.txtProjectName.SelectionStart;
         this.txtProjectName.Text = this.txtProjectName.Text.Replace("/","");
         this.txtProjectName.Text = this.txtProjectName.Text.Replace(@"\",@"");
         this.txtProjectName.Text = this.txtProjectName.Text.Replace(":","");
@@ -138,6 +141,7 @@ namespace PaletteStar
         this.txtProjectName.Text = this.txtProjectName.Text.Replace("\"","");
         this.txtProjectName.Text = this.txtProjectName.Text.Replace(">","");
         this.txtProjectName.Text = this.txtProjectName.Text.Replace("|","");
+        this.txtProjectName.SelectionStart = Math.Max(0, this.txtProjectName.TextLength - caretFromEnd);
 
         this.ttpInvalidChars.Active = true;
         // Coordinates are relative to the form, taken from the text box's position so the balloon

@@ -328,6 +328,18 @@ namespace PaletteStar.Tests
         }
 
         [Fact]
+        public void AForbiddenCharacterTypedInAProjectNameIsDroppedAndTypingGoesOnWhereItWas()
+        {
+            using (SaveProjectForm d = new SaveProjectForm())
+            {
+                d.Show();
+                foreach (string typed in new[] { "ab", ":", "c" })
+                    d.txtProjectName.SelectedText = typed;
+                Assert.Equal("abc", d.txtProjectName.Text);
+            }
+        }
+
+        [Fact]
         public void NewProjectAsksWhenThereAreChangesAndNoClearsEverythingIncludingTheImages()
         {
             using (FormHarness h = new FormHarness())
