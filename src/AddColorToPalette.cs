@@ -120,8 +120,9 @@ namespace PaletteStar
 			this.pbxPreviewColor.Width = (int)Math.Round(106*factor);
 			this.pbxPreviewColor.Height = (int)Math.Round(43*factor);
 
-			//adjust colours
-			Graphics g = Graphics.FromImage(ImgBorderPreview);
+			//adjust colours on a copy, so the template keeps its red for the next size
+			Bitmap remapped = new Bitmap(this.ImgBorderPreview.Width, this.ImgBorderPreview.Height);
+			Graphics g = Graphics.FromImage(remapped);
 			ImageAttributes ia = new ImageAttributes();
 			ColorMap cmapBackground = new ColorMap();
 			cmapBackground.OldColor = Color.FromArgb(255, 0, 0);
@@ -138,12 +139,13 @@ namespace PaletteStar
 			g.Dispose();
 
 			//create sized preview
-			Image i = this.ImgBorderPreview;
+			Image i = remapped;
 			Bitmap b = new Bitmap(this.pbxPreviewColor.Width, this.pbxPreviewColor.Height ,PixelFormat.Format32bppRgb);
 			Graphics g2 = Graphics.FromImage(b);
 			g2.SmoothingMode = SmoothingMode.AntiAlias;
 			g2.InterpolationMode = InterpolationMode.Bilinear;
 			g2.DrawImage(i,0,0, b.Width, b.Height);
+			i.Dispose();
 			this.pbxPreviewColor.Image = b;
 		}
 

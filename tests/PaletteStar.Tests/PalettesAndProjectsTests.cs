@@ -139,6 +139,17 @@ namespace PaletteStar.Tests
         }
 
         [Fact]
+        public void TheSizeDialogPreviewOfAWhiteColourStaysWhiteAsTheSizeChanges()
+        {
+            using (AddColorToPalette d = new AddColorToPalette(Color.White, ColorBorderStyle.RectangleFlat))
+            {
+                d.nudColorSize.Value = 5;
+                Bitmap preview = (Bitmap)d.pbxPreviewColor.Image;
+                Assert.Equal(Color.White.ToArgb(), preview.GetPixel(preview.Width / 2, preview.Height / 2).ToArgb());
+            }
+        }
+
+        [Fact]
         public void AnEmptyPaletteNameIsRefusedAndTheDialogStaysOpen()
         {
             using (FormHarness h = new FormHarness())
