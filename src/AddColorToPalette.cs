@@ -80,7 +80,7 @@ namespace PaletteStar
 			}
 
 			//switch to medium sized colour (default)
-			changeSize(0.88);
+			changeSize(0.83);
 		}
 
 		/// <summary>
