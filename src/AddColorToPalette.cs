@@ -137,6 +137,7 @@ namespace PaletteStar
 			g.DrawImage(ImgBorderPreview, new Rectangle(0, 0, this.ImgBorderPreview.Width, this.ImgBorderPreview.Height), 0, 0, this.ImgBorderPreview.Width, this.ImgBorderPreview.Height, GraphicsUnit.Pixel, ia);
 			this.pbxPreviewColor.Invalidate();
 			g.Dispose();
+			ia.Dispose();
 
 			//create sized preview
 			Image i = remapped;
@@ -145,8 +146,14 @@ namespace PaletteStar
 			g2.SmoothingMode = SmoothingMode.AntiAlias;
 			g2.InterpolationMode = InterpolationMode.Bilinear;
 			g2.DrawImage(i,0,0, b.Width, b.Height);
+			g2.Dispose();
 			i.Dispose();
+			Image previous = this.pbxPreviewColor.Image;
 			this.pbxPreviewColor.Image = b;
+			if (previous != null)
+			{
+				previous.Dispose();
+			}
 		}
 
 		/// <summary>
