@@ -399,6 +399,7 @@ namespace PaletteStar
             g.InterpolationMode = System.Drawing.Drawing2D.InterpolationMode.Bilinear;
 
             g.DrawImage(imgToResize, 0, 0, b.Width, b.Height);
+            g.Dispose();
 
             // The picture box is resized to match the scaled bitmap, which is the size later read
             // back by btnRemove_Click.
