@@ -387,6 +387,7 @@ namespace PaletteStar
             gfx.DrawImage(pictureBox.Image, new System.Drawing.Rectangle(0, 0, pictureBox.Width, pictureBox.Height), 0, 0, pictureBox.Width, pictureBox.Height, GraphicsUnit.Pixel, attr);
             pictureBox.Invalidate();
             gfx.Dispose();
+            attr.Dispose();
 
             Image imgToResize = pictureBox.Image;
 
@@ -404,6 +405,7 @@ namespace PaletteStar
             // The picture box is resized to match the scaled bitmap, which is the size later read
             // back by btnRemove_Click.
             pictureBox.Image = (Image)b;
+            imgToResize.Dispose();
             pictureBox.Width = b.Width;
             pictureBox.Height = b.Height;
         }
