@@ -188,8 +188,17 @@ namespace PaletteStar
 				cs.Write(buffer, 0, bytesRead);
 			} while ( bytesRead != 0 );
 
-			cs.Close();
-			fsIn.Close();
+			// A wrong password or corrupt data fails the padding check on close; both files are
+			// closed all the same.
+			try
+			{
+				cs.Close();
+			}
+			finally
+			{
+				fsOut.Close();
+				fsIn.Close();
+			}
 		}
 
 		/// <summary>
