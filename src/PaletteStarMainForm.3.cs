@@ -184,8 +184,9 @@ namespace PaletteStar
 		}
 
 		/// <summary>
-		/// Runs back on the UI thread. Every branch must end up disposing the wait dialog:
-		/// updatePaletteTab disposes it on the first path, and the other paths dispose it here.
+		/// Runs back on the UI thread. Every branch must end up disposing the wait dialog: a
+		/// restarted worker leaves it to its own completion, updatePaletteTab disposes it when it
+		/// draws the palette, and the other paths dispose it here.
 		/// </summary>
 		private void createPaletteBackgroundWorker_RunWorkerCompleted(object sender, System.ComponentModel.RunWorkerCompletedEventArgs e)
 		{
@@ -197,6 +198,11 @@ namespace PaletteStar
 				{
 					workerImage = this.selectedImage;
 					createPaletteBackgroundWorker.RunWorkerAsync();
+				}else if(e.Error != null)
+				{
+					//the worker threw, so there are no colours to read from e.Result
+					this.lblImagePaletteStatus.Text = "Sorry, but Palette Star couldn't draw the palette of the image shown.";
+                    wait.Dispose(); //hide the wait dialog
 				}else if(paletteImage != this.selectedImage)
 				{
 					Color[] colors = (Color[])e.Result;

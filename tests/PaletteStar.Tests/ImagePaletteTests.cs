@@ -98,6 +98,23 @@ namespace PaletteStar.Tests
         }
 
         [Fact]
+        public void ImagePaletteTabAfterNewProjectSaysNoPaletteWasDrawnAndClosesTheWaitBox()
+        {
+            using (FormHarness harness = new FormHarness())
+            {
+                PaletteStarMainForm form = harness.Start();
+                // New Project shows a blank picture with no thumbnail behind it, so the worker throws.
+                FormHarness.Call(form, "newProjectToolStripMenuItem_Click", null, EventArgs.Empty);
+                Assert.True(FormHarness.Pump(() => FormHarness.Get<ZoomPicBox>(form, "zmpMainImageViewer").IsImageDisplayed));
+                FormHarness.Get<TabControl>(form, "mainTabControl").SelectedTab = FormHarness.Get<TabPage>(form, "imagePaletteTabPage");
+                FormHarness.Pump(() => !Application.OpenForms.OfType<PaletteWaitMessage>().Any(), 10);
+
+                Assert.Empty(Application.OpenForms.OfType<PaletteWaitMessage>());
+                Assert.StartsWith("Sorry", FormHarness.Get<Label>(form, "lblImagePaletteStatus").Text);
+            }
+        }
+
+        [Fact]
         public void ReduceColoursIsRefusedUnregisteredAndBehindTheCheckKeepsAtMostTheChosenCount()
         {
             using (FormHarness harness = new FormHarness())
