@@ -763,8 +763,8 @@ namespace PaletteStar
 		{
 			try
 			{
-				Stream openFileStream = File.Open(fileName,FileMode.Open);
-				openFile(fileName,openFileStream);
+				using (Stream openFileStream = File.Open(fileName,FileMode.Open))
+					openFile(fileName,openFileStream);
 			}
 			catch (Exception ex)
 			{
