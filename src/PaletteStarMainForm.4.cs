@@ -156,7 +156,6 @@ namespace PaletteStar
 			graphicsPageSave.Dispose();
 			bmpPageImageSave.Dispose();
 			savePageStream.Close();
-			MessageBox.Show("The printout was saved successfully.","Page Saved",MessageBoxButtons.OK,MessageBoxIcon.Information);
 		}
 		
 		private void btnSavePage_Click(object sender, EventArgs e)
