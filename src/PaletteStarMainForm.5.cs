@@ -112,6 +112,7 @@ namespace PaletteStar
                 if (saveFileDialog1.ShowDialog() == DialogResult.OK)
                 {
                     if ((myStream = saveFileDialog1.OpenFile()) != null)
+                    using (myStream)
                     {
                         // The extension is lower-cased so "PHOTO.JPG" still matches ".jpg". Any
                         // other extension hits the default case, and the file OpenFile created is
@@ -139,8 +140,6 @@ namespace PaletteStar
                             default:
                                 break;
                         }
-
-                        myStream.Close();
                     }
                 }
             }
