@@ -416,10 +416,10 @@ namespace PaletteStar
                         // long as the image is used, and working on a copy leaves the user's file
                         // unlocked.
                         File.Copy(name, tempfilename);
-                        // The second SetAttributes call replaces the first, so the file ends up
-                        // with only Temporary set, not Hidden.
+                        // The second SetAttributes call replaces the first, so it sets both
+                        // Hidden and Temporary.
                         File.SetAttributes(tempfilename, FileAttributes.Hidden);
-                        File.SetAttributes(tempfilename, FileAttributes.Temporary);
+                        File.SetAttributes(tempfilename, FileAttributes.Hidden | FileAttributes.Temporary);
                         tempImages.Add(tempfilename);
 
                         //Open the temporary file as a stream
