@@ -48,6 +48,11 @@ namespace PaletteStar
 
                 set
                 {
+                    // The last capture is released with the image it was taken from.
+                    if (bmp != _image)
+                    {
+                        bmp.Dispose();
+                    }
                     _image = value;
                     // bmp is the same object as the image until the next paint replaces it. An
                     // Image that is not a Bitmap makes this cast throw.
@@ -114,7 +119,7 @@ namespace PaletteStar
             }
 
             // Adding 0.5 rounds to the nearest pixel, so 301 px at zoom 1.5 gives 451.5, which
-            // becomes 452. currentX and currentY also size the bitmap captured in OnPaint.
+            // becomes 452. currentX and currentY also bound the bitmap captured in OnPaint.
             currentX = (int)((_image.Width * _zoom) + 0.5f);
             currentY = (int)((_image.Height * _zoom) + 0.5f);
             AutoScrollMinSize = new Size(currentX, currentY);
@@ -180,7 +185,7 @@ namespace PaletteStar
 
         /// <summary>
         /// Overriden to draw the image at the specified zoom level, and display it
-        /// to the screen, storing the image as a bitmap.
+        /// to the screen, storing what is shown as a bitmap.
         /// </summary>
         protected override void OnPaint(PaintEventArgs e)
         {
@@ -211,12 +216,18 @@ namespace PaletteStar
                                  0, 0, _image.Width, _image.Height,
                                  GraphicsUnit.Pixel);
 
-            // currentX by currentY pixels are copied from the top-left of the paint surface into a
-            // new bmp.
-            bmp = new Bitmap(currentX, currentY, g1);
+            // The shown part of the zoomed image, at most currentX by currentY pixels and no more
+            // than the control, is copied from the top-left of the paint surface into a new bmp, so
+            // bmp holds what is shown at each point of the control, scrolled or not. The last
+            // capture is released; bmp is the image itself only until a paint.
+            if (bmp != _image)
+            {
+                bmp.Dispose();
+            }
+            bmp = new Bitmap(Math.Min(currentX, ClientSize.Width), Math.Min(currentY, ClientSize.Height), g1);
             g2 = Graphics.FromImage(bmp);
 
-            BitBlt(g2.GetHdc(), 0, 0, currentX, currentY, g1.GetHdc(),
+            BitBlt(g2.GetHdc(), 0, 0, bmp.Width, bmp.Height, g1.GetHdc(),
                     0, 0, 0x00CC0020);
 
             // Both device contexts must be released before g2 is disposed and before either

@@ -248,6 +248,31 @@ namespace PaletteStar.Tests
         }
 
         [Fact]
+        public void EachPaintReleasesTheLastCaptureWhichHoldsTheShownPartOfALargerImageScrolledOrNot()
+        {
+            using (FormHarness harness = new FormHarness())
+            {
+                PaletteStarMainForm form = harness.Start();
+                ZoomPicBox viewer = OpenTwoTone(form);
+                Bitmap first = viewer.bmp;
+
+                viewer.Zoom = 10f; // 1200 x 800, larger than the view
+                Assert.True(FormHarness.Pump(() => viewer.bmp != first));
+                Assert.Throws<ArgumentException>(() => first.Width);
+                Assert.Equal(120, viewer.Image.Width);
+                Assert.Equal(Red.ToArgb(), viewer.bmp.GetPixel(50, viewer.bmp.Height - 1).ToArgb());
+
+                // Scrolled by 600, x 100 on screen is image x 70, in the blue half.
+                Bitmap unscrolled = viewer.bmp;
+                viewer.AutoScrollPosition = new Point(600, 0);
+                viewer.Invalidate();
+                Assert.True(FormHarness.Pump(() => viewer.bmp != unscrolled));
+                FormHarness.Call(form, "zmpMainImageViewer_MouseMove", viewer, new MouseEventArgs(MouseButtons.None, 0, 100, 5, 0));
+                Assert.Equal(Blue.ToArgb(), FormHarness.Get<PictureBox>(form, "pbxColorPreviewOnImageTab").BackColor.ToArgb());
+            }
+        }
+
+        [Fact]
         public void ZoomIgnoresAFactorThatMakesTheImageTooLargeOrWhenNoImageIsShown()
         {
             using (FormHarness harness = new FormHarness())
