@@ -119,9 +119,10 @@ namespace PaletteStar
             }
 
             // Adding 0.5 rounds to the nearest pixel, so 301 px at zoom 1.5 gives 451.5, which
-            // becomes 452. currentX and currentY also bound the bitmap captured in OnPaint.
-            currentX = (int)((_image.Width * _zoom) + 0.5f);
-            currentY = (int)((_image.Height * _zoom) + 0.5f);
+            // becomes 452, but never to less than one. currentX and currentY also bound the bitmap
+            // captured in OnPaint.
+            currentX = Math.Max(1, (int)((_image.Width * _zoom) + 0.5f));
+            currentY = Math.Max(1, (int)((_image.Height * _zoom) + 0.5f));
             AutoScrollMinSize = new Size(currentX, currentY);
         }
 

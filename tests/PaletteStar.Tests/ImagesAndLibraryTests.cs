@@ -244,6 +244,10 @@ namespace PaletteStar.Tests
 
                 viewer.Zoom = viewer.Zoom * 0.75f;
                 Assert.Equal(new Size(135, 90), viewer.AutoScrollMinSize);
+
+                // 120 x 0.003 rounds to no pixel; the view still paints one.
+                viewer.Zoom = 0.003f;
+                Assert.True(FormHarness.Pump(() => viewer.bmp.Size == new Size(1, 1)));
             }
         }
 
