@@ -54,6 +54,11 @@ namespace PaletteStar
                         bmp.Dispose();
                     }
                     _image = value;
+                    // With no image nothing is shown, even before the next paint.
+                    if (_image == null)
+                    {
+                        IsImageDisplayed = false;
+                    }
                     // bmp is the same object as the image until the next paint replaces it. An
                     // Image that is not a Bitmap makes this cast throw.
                     bmp = (Bitmap)_image;

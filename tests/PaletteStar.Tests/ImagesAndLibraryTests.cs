@@ -289,6 +289,11 @@ namespace PaletteStar.Tests
                 OpenTwoTone(form);
                 viewer.Zoom = 30f; // 120 x 30 = 3600 pixels, past the 3500 limit
                 Assert.Equal(1f, viewer.Zoom);
+
+                // Deleted, the image is no longer shown even before the view repaints.
+                FormHarness.Call(form.thumbnails[0], "deleteButton_MouseClick", null, LeftClick);
+                viewer.Zoom = 2f;
+                Assert.Equal(1f, viewer.Zoom);
             }
         }
 
