@@ -16,6 +16,7 @@ namespace PaletteStar
 			
 			OctreeQuantizer quantizer = new OctreeQuantizer(colors,8);
 			Bitmap quantized = quantizer.Quantize((Image) bitmap);
+			bitmap.Dispose();
 			
 			return quantized;
 		}

@@ -170,6 +170,7 @@ namespace PaletteStar
             // The drawing transform depends on AutoScrollPosition, so every scroll needs a
             // repaint.
             Invalidate();
+            base.OnScroll(se);
         }
 
         /// <summary>
@@ -214,6 +215,7 @@ namespace PaletteStar
             g1 = e.Graphics;
             g1.Clear(Color.WhiteSmoke);
             g1.Transform = matrix;
+            matrix.Dispose();
 
             g1.InterpolationMode = _interpolationMode;
             // The image is drawn at its own pixel size, and the matrix does the scaling.
