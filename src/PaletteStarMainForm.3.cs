@@ -806,9 +806,9 @@ namespace PaletteStar
 			file1=_thisExe.GetManifestResourceStream(_thisExe.GetName().Name + ".blank1px.bmp");
 			pbxBorderStylePreview.Image = new Bitmap(file1);
 			
-			System.IO.Stream file2;
-			file2=_thisExe.GetManifestResourceStream(_thisExe.GetName().Name + ".blank1px.bmp");
-			zmpMainImageViewer.Image = new Bitmap(file2);
+			// As when the shown thumbnail is deleted, the viewer is left with no image, so nothing
+			// counts as shown and no palette, save or colour is taken from a removed image.
+			zmpMainImageViewer.Image = null;
 		}
 
 		private void palettesTabPage_Leave(object sender, EventArgs e)

@@ -98,19 +98,22 @@ namespace PaletteStar.Tests
         }
 
         [Fact]
-        public void ImagePaletteTabAfterNewProjectSaysNoPaletteWasDrawnAndClosesTheWaitBox()
+        public void AfterNewProjectTheImagePaletteTabShowsNoPaletteOfTheRemovedImage()
         {
             using (FormHarness harness = new FormHarness())
             {
                 PaletteStarMainForm form = harness.Start();
-                // New Project shows a blank picture with no thumbnail behind it, so the worker throws.
-                FormHarness.Call(form, "newProjectToolStripMenuItem_Click", null, EventArgs.Empty);
+                FormHarness.Call(form, "openImagesFromFileNames", new object[] { new[] { MakeImage() } });
                 Assert.True(FormHarness.Pump(() => FormHarness.Get<ZoomPicBox>(form, "zmpMainImageViewer").IsImageDisplayed));
+                harness.Answers.Enqueue(DialogResult.No);
+                FormHarness.Call(form, "newProjectToolStripMenuItem_Click", null, EventArgs.Empty);
+
                 FormHarness.Get<TabControl>(form, "mainTabControl").SelectedTab = FormHarness.Get<TabPage>(form, "imagePaletteTabPage");
                 FormHarness.Pump(() => !Application.OpenForms.OfType<PaletteWaitMessage>().Any(), 10);
 
                 Assert.Empty(Application.OpenForms.OfType<PaletteWaitMessage>());
-                Assert.StartsWith("Sorry", FormHarness.Get<Label>(form, "lblImagePaletteStatus").Text);
+                Assert.StartsWith("No image is selected", FormHarness.Get<Label>(form, "lblImagePaletteStatus").Text);
+                Assert.Empty(FormHarness.Get<TableLayoutPanel>(form, "tlpImagePalettePanel").Controls);
             }
         }
 
