@@ -69,7 +69,7 @@ namespace PaletteStar.Tests
             FormHarness.Call(palette, handler, b, EventArgs.Empty);
         }
 
-        /// <summary>A page made by code (the AddPage dialogs belong to another job) holding palette, with its colour names typed.</summary>
+        /// <summary>A page made by code, not through the AddPage dialog, holding palette, with its colour names typed.</summary>
         private static TabPage PageWith(PaletteStarMainForm form, string title, TabPage palette, params string[] names)
         {
             TabPage page = (TabPage)Activator.CreateInstance(typeof(PaletteStarMainForm).Assembly.GetType("PaletteStar.PrintoutTabPage"), title);
