@@ -15,7 +15,7 @@ namespace PaletteStar
 			bitmap = (Image) reduceImage.Clone();
 			
 			OctreeQuantizer quantizer = new OctreeQuantizer(colors,8);
-			Bitmap quantized = quantizer.Quantize((Image) bitmap);
+			Bitmap quantized = quantizer.Quantize(bitmap);
 			bitmap.Dispose();
 			
 			return quantized;
@@ -26,7 +26,7 @@ namespace PaletteStar
 			// Only the colour palette the quantizer built is kept; the quantized bitmap is
 			// discarded.
 			OctreeQuantizer quantizer = new OctreeQuantizer(255,8);
-			quantizer.Quantize((Image) image);
+			quantizer.Quantize(image);
 	
 			return quantizer.colorPalette;
 		}
