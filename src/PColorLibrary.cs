@@ -38,10 +38,9 @@ namespace PaletteStar
                 if (value == null)
                     return;
 
-                LibColor[] colorArray = (LibColor[])value;
                 swatches.Clear();
 
-                foreach (LibColor color in colorArray)
+                foreach (LibColor color in value)
                     swatches.Add(color);
 
             }

@@ -57,10 +57,9 @@ namespace PaletteStar
                 if (value == null)
                     return;
 
-                ColorItem[] itemArray = (ColorItem[])value;
                 colorItems.Clear();
 
-                foreach (ColorItem item in itemArray)
+                foreach (ColorItem item in value)
                     colorItems.Add(item);
 
             }

@@ -52,9 +52,8 @@ namespace PaletteStar
 				// wholesale, not appended to.
 				if(value == null) 
 					return;
-				PColorPalette[] palettes = (PColorPalette[])value;
 				this.palettes.Clear();
-				foreach(PColorPalette palette in palettes)
+				foreach(PColorPalette palette in value)
 					this.palettes.Add(palette);
 			}
 		}

@@ -87,8 +87,7 @@ namespace PaletteStar
             {
                 if(value == null)
                     return;
-                System.String[] palls = (System.String[])value;
-                foreach(System.String str in palls)
+                foreach(System.String str in value)
                     palettes.Add(str);
             }
         }
@@ -111,8 +110,7 @@ namespace PaletteStar
             {
                 if(value == null)
                     return;
-                System.String[] prints = (System.String[])value;
-                foreach(System.String str in prints)
+                foreach(System.String str in value)
                     printouts.Add(str);
             }
         }
@@ -135,8 +133,7 @@ namespace PaletteStar
             {
                 if(value == null)
                     return;
-                System.String[] img = (System.String[])value;
-                foreach(System.String str in img)
+                foreach(System.String str in value)
                     images.Add(str);
             }
         }
