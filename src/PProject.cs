@@ -79,9 +79,9 @@ namespace PaletteStar
         {
             get
             {
-                System.String[] palls = new System.String[palettes.Count];
-                palettes.CopyTo(palls);
-                return palls;
+                System.String[] paletteNames = new System.String[palettes.Count];
+                palettes.CopyTo(paletteNames);
+                return paletteNames;
             }
             set
             {
