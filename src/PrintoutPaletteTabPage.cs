@@ -4,7 +4,8 @@ using System.Drawing;
 namespace PaletteStar
 {
 	/// <summary>
-	/// Summary description for PrintoutTabpage.
+	/// A tab of the AddPaletteToPage dialog: a copy of one palette tab's swatch pictures and
+	/// labels, keeping the original palette tab to add to the page.
 	/// </summary>
 	internal class PrintoutPaletteTabPage : TabPage
 	{
