@@ -15,8 +15,8 @@ namespace PaletteStar
     /// </summary>
     public class ZoomPicBox : ScrollableControl
     {
-        private Graphics g1;
-        private Graphics g2;
+        private Graphics paintGraphics;
+        private Graphics captureGraphics;
 
         public Bitmap bmp;
 
@@ -76,7 +76,7 @@ namespace PaletteStar
         {
             get
             {
-                return g1;
+                return paintGraphics;
             }
         }
        
@@ -212,14 +212,14 @@ namespace PaletteStar
 
             // The paint Graphics is only valid during this paint call, and the Graphics property
             // returns it.
-            g1 = e.Graphics;
-            g1.Clear(Color.WhiteSmoke);
-            g1.Transform = matrix;
+            paintGraphics = e.Graphics;
+            paintGraphics.Clear(Color.WhiteSmoke);
+            paintGraphics.Transform = matrix;
             matrix.Dispose();
 
-            g1.InterpolationMode = _interpolationMode;
+            paintGraphics.InterpolationMode = _interpolationMode;
             // The image is drawn at its own pixel size, and the matrix does the scaling.
-            g1.DrawImage(_image, new Rectangle(
+            paintGraphics.DrawImage(_image, new Rectangle(
                                  0, 0, _image.Width, _image.Height),
                                  0, 0, _image.Width, _image.Height,
                                  GraphicsUnit.Pixel);
@@ -232,18 +232,18 @@ namespace PaletteStar
             {
                 bmp.Dispose();
             }
-            bmp = new Bitmap(Math.Min(currentX, ClientSize.Width), Math.Min(currentY, ClientSize.Height), g1);
-            g2 = Graphics.FromImage(bmp);
+            bmp = new Bitmap(Math.Min(currentX, ClientSize.Width), Math.Min(currentY, ClientSize.Height), paintGraphics);
+            captureGraphics = Graphics.FromImage(bmp);
 
-            BitBlt(g2.GetHdc(), 0, 0, bmp.Width, bmp.Height, g1.GetHdc(),
+            BitBlt(captureGraphics.GetHdc(), 0, 0, bmp.Width, bmp.Height, paintGraphics.GetHdc(),
                     0, 0, 0x00CC0020);
 
-            // Both device contexts must be released before g2 is disposed and before either
-            // Graphics is used again.
-            g1.ReleaseHdc();
-            g2.ReleaseHdc();
+            // Both device contexts must be released before captureGraphics is disposed and before
+            // either Graphics is used again.
+            paintGraphics.ReleaseHdc();
+            captureGraphics.ReleaseHdc();
 
-            g2.Dispose();
+            captureGraphics.Dispose();
 
             // This is the only place that sets it to true, which enables the Zoom setter.
             IsImageDisplayed = true;
