@@ -394,7 +394,7 @@ namespace PaletteStar
             // A 32bpp RGB format has no alpha channel, so any transparent template areas come out
             // opaque.
             Bitmap b = new Bitmap(newWidth, newHeight, PixelFormat.Format32bppRgb);
-            Graphics g = Graphics.FromImage((Image)b);
+            Graphics g = Graphics.FromImage(b);
 
             g.SmoothingMode = System.Drawing.Drawing2D.SmoothingMode.AntiAlias;
             g.InterpolationMode = System.Drawing.Drawing2D.InterpolationMode.Bilinear;
@@ -404,7 +404,7 @@ namespace PaletteStar
 
             // The picture box is resized to match the scaled bitmap, which is the size later read
             // back by btnRemove_Click.
-            pictureBox.Image = (Image)b;
+            pictureBox.Image = b;
             imgToResize.Dispose();
             pictureBox.Width = b.Width;
             pictureBox.Height = b.Height;
