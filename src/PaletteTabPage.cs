@@ -476,15 +476,15 @@ namespace PaletteStar
 
         public Image[] getImages()
         {
-            Image[] colors = new Image[this.flpColorFlowPanel.Controls.Count];
+            Image[] images = new Image[this.flpColorFlowPanel.Controls.Count];
 
             for (int i = 0; i < this.flpColorFlowPanel.Controls.Count; i++)
             {
                 TableLayoutPanel tlp = (TableLayoutPanel)this.flpColorFlowPanel.Controls[i];
                 PictureBox pb = (PictureBox)tlp.Controls["pbxColor"];
-                colors[i] = pb.Image;
+                images[i] = pb.Image;
             }
-            return colors;
+            return images;
         }
 
         /*method to initialize the component*/
