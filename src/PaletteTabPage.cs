@@ -438,8 +438,7 @@ namespace PaletteStar
             for (int i = 0; i < this.flpColorFlowPanel.Controls.Count; i++)
             {
                 TableLayoutPanel tlp = (TableLayoutPanel)this.flpColorFlowPanel.Controls[i];
-                PictureBox pb = (PictureBox)tlp.Controls["pbxColor"];
-                pictures[i] = pb;
+                pictures[i] = (PictureBox)tlp.Controls["pbxColor"];
             }
             return pictures;
         }
@@ -452,8 +451,7 @@ namespace PaletteStar
             for (int i = 0; i < this.flpColorFlowPanel.Controls.Count; i++)
             {
                 TableLayoutPanel tlp = (TableLayoutPanel)this.flpColorFlowPanel.Controls[i];
-                Label lbl = (Label)tlp.Controls["lblColor"];
-                labels[i] = lbl;
+                labels[i] = (Label)tlp.Controls["lblColor"];
             }
             return labels;
         }
@@ -468,8 +466,7 @@ namespace PaletteStar
             for (int i = 0; i < this.flpColorFlowPanel.Controls.Count; i++)
             {
                 TableLayoutPanel tlp = (TableLayoutPanel)this.flpColorFlowPanel.Controls[i];
-                Color pb = ((PictureBox)tlp.Controls["pbxColor"]).BackColor;
-                colors[i] = pb;
+                colors[i] = ((PictureBox)tlp.Controls["pbxColor"]).BackColor;
             }
             return colors;
         }
@@ -481,8 +478,7 @@ namespace PaletteStar
             for (int i = 0; i < this.flpColorFlowPanel.Controls.Count; i++)
             {
                 TableLayoutPanel tlp = (TableLayoutPanel)this.flpColorFlowPanel.Controls[i];
-                PictureBox pb = (PictureBox)tlp.Controls["pbxColor"];
-                images[i] = pb.Image;
+                images[i] = ((PictureBox)tlp.Controls["pbxColor"]).Image;
             }
             return images;
         }
