@@ -180,14 +180,12 @@ namespace PaletteStar
             Button btnMoveLeft = new Button();
             Button btnMoveRight = new Button();
 
-            ToolTip removeToolTip = new ToolTip();
-            removeToolTip.SetToolTip(btnRemove, "Removes this colour from the palette");
+            ToolTip buttonToolTip = new ToolTip();
+            buttonToolTip.SetToolTip(btnRemove, "Removes this colour from the palette");
 
-            ToolTip moveLeftToolTip = new ToolTip();
-            removeToolTip.SetToolTip(btnMoveLeft, "Moves this colour to the left");
+            buttonToolTip.SetToolTip(btnMoveLeft, "Moves this colour to the left");
 
-            ToolTip moveRightToolTip = new ToolTip();
-            removeToolTip.SetToolTip(btnMoveRight, "Moves this colour to the right");
+            buttonToolTip.SetToolTip(btnMoveRight, "Moves this colour to the right");
 
             System.Reflection.Assembly thisExe;
             thisExe = System.Reflection.Assembly.GetExecutingAssembly();
