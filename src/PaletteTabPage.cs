@@ -174,7 +174,7 @@ namespace PaletteStar
             this.mainForm.setProjectChangesMade();
             TableLayoutPanel tlp = new TableLayoutPanel();
             PictureBox colorPictureBox = new PictureBox();
-            Panel pnlColor = new Panel();
+            Panel pnlItems = new Panel();
             Label lblColorName = new Label();
             Button btnRemove = new Button();
             Button btnMoveLeft = new Button();
@@ -254,13 +254,13 @@ namespace PaletteStar
             lblColorName.Text = PaletteStarMainForm.ColorToLabelText(c, this.NamingScheme);
 
             // pnlItems            
-            pnlColor.Controls.Add(btnMoveLeft);
-            pnlColor.Controls.Add(btnRemove);
-            pnlColor.Controls.Add(btnMoveRight);
-            pnlColor.Location = new System.Drawing.Point(0, 0);
-            pnlColor.Name = "pnlItems";
-            pnlColor.Size = new System.Drawing.Size(120, 20);
-            pnlColor.TabIndex = 5;
+            pnlItems.Controls.Add(btnMoveLeft);
+            pnlItems.Controls.Add(btnRemove);
+            pnlItems.Controls.Add(btnMoveRight);
+            pnlItems.Location = new System.Drawing.Point(0, 0);
+            pnlItems.Name = "pnlItems";
+            pnlItems.Size = new System.Drawing.Size(120, 20);
+            pnlItems.TabIndex = 5;
 
             tlp.CellBorderStyle = System.Windows.Forms.TableLayoutPanelCellBorderStyle.Single;
             tlp.ColumnCount = 1;
@@ -268,7 +268,7 @@ namespace PaletteStar
             tlp.ColumnStyles.Add(new System.Windows.Forms.ColumnStyle(System.Windows.Forms.SizeType.Percent, 50F));
             tlp.Controls.Add(colorPictureBox, 0, 0);
             tlp.Controls.Add(lblColorName, 0, 1);
-            tlp.Controls.Add(pnlColor, 0, 2);
+            tlp.Controls.Add(pnlItems, 0, 2);
             tlp.Location = new System.Drawing.Point(3, 3);
             tlp.Name = "tlp";
             tlp.RowCount = 2;
