@@ -37,7 +37,6 @@ namespace PaletteStar
 			pnlPageBackground = new Panel();
 
 			AutoScroll = true;
-			System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(PaletteStarMainForm));
 			pnlPageBackground.Size = new Size(746, 1000);
 			pnlPageBackground.BackColor = Color.White;
 			pnlPageBackground.BorderStyle = BorderStyle.FixedSingle;
