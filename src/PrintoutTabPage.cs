@@ -118,17 +118,17 @@ namespace PaletteStar
 				return;
 			}
 			intPalettesCount++;
-			TextBox newTxtPageTitle = new TextBox();
+			TextBox newTxtPaletteTitle = new TextBox();
 			Panel newPnlColorPalette = new Panel();
 			FlowLayoutPanel newFlpColorFlowLayoutPanel = new FlowLayoutPanel();
-			newTxtPageTitle.BorderStyle = BorderStyle.None;
-			newTxtPageTitle.Location = new Point(4, 4);
-			newTxtPageTitle.Name = "txtPaletteTitle";
-			newTxtPageTitle.Size = new Size(334, 13);
-			newTxtPageTitle.TabIndex = 1;
-			newTxtPageTitle.Font = minorHeaderFont;
-			newTxtPageTitle.Text = originalTabPage.Text;
-			newTxtPageTitle.TextAlign = HorizontalAlignment.Center;
+			newTxtPaletteTitle.BorderStyle = BorderStyle.None;
+			newTxtPaletteTitle.Location = new Point(4, 4);
+			newTxtPaletteTitle.Name = "txtPaletteTitle";
+			newTxtPaletteTitle.Size = new Size(334, 13);
+			newTxtPaletteTitle.TabIndex = 1;
+			newTxtPaletteTitle.Font = minorHeaderFont;
+			newTxtPaletteTitle.Text = originalTabPage.Text;
+			newTxtPaletteTitle.TextAlign = HorizontalAlignment.Center;
 			newFlpColorFlowLayoutPanel.Location = new Point(3, 30);
 			newFlpColorFlowLayoutPanel.Name = "flpColorFlowLayoutPanel";
 			newFlpColorFlowLayoutPanel.Size = new Size(357, 283);
@@ -138,7 +138,7 @@ namespace PaletteStar
 			newPnlColorPalette.Name = "pnlMainPanel";
 			newPnlColorPalette.Size = new Size(363, 316);
 			newPnlColorPalette.TabIndex = 0;
-			newPnlColorPalette.Controls.Add(newTxtPageTitle);
+			newPnlColorPalette.Controls.Add(newTxtPaletteTitle);
 			newPnlColorPalette.Controls.Add(newFlpColorFlowLayoutPanel);
 
 			ColorPanel newColorPanel;
