@@ -147,30 +147,30 @@ namespace PaletteStar
 			ColorPanel spacer = new ColorPanel();
 			spacer.Name = "pnlSpacer";
 
-			// j is the number of colours left over after whole groups of three. A spacer goes in
-			// front of those leftovers: 110 wide for one, 53 for two. Example: 7 colours give j =
-			// 1 and loopStop = 6, so the spacer precedes the seventh colour.
-			int j = pictureBoxArray.Length % 3;
+			// remainder is the number of colours left over after whole groups of three. A spacer
+			// goes in front of those leftovers: 110 wide for one, 53 for two. Example: 7 colours
+			// give remainder = 1 and spacerIndex = 6, so the spacer precedes the seventh colour.
+			int remainder = pictureBoxArray.Length % 3;
 			//if there are 3k+1 elements
 			bool needSpacer = false;
-			if(j == 1)
+			if(remainder == 1)
 			{
 				spacer.Size = new Size(110, 1); //if remainder is 1, put spacer here
 				needSpacer = true;
 			}
 			//if there are 3k+2 elements
-			if(j == 2)
+			if(remainder == 2)
 			{
 				spacer.Size = new Size(53, 1); //if remainder is 2, put spacer here
 				needSpacer = true;
 			}
-			int loopStop = pictureBoxArray.Length - j;
+			int spacerIndex = pictureBoxArray.Length - remainder;
 			for ( int i = 0; i < pictureBoxArray.Length; ++i)
 			{
 				// With zero colours, or a multiple of three, no spacer is added.
 				if((needSpacer))
 				{
-					if (i == loopStop)
+					if (i == spacerIndex)
 					{
 						newFlpColorFlowLayoutPanel.Controls.Add(spacer);
 					}
