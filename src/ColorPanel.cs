@@ -62,7 +62,6 @@ namespace PaletteStar
 			//
 			// txtColorName
 			//
-			this.txtColorName.Font = font;
 			this.txtColorName.BorderStyle = BorderStyle.None;
 			this.txtColorName.Font = font;
 			this.txtColorName.Location = new Point(3, 68);
