@@ -24,7 +24,7 @@ namespace PaletteStar
     public System.Windows.Forms.ComboBox cbxColorNaming;
     private System.Windows.Forms.ImageList borderthumbs;
     public System.Windows.Forms.ListView lstBorderStyle;
-    private System.Windows.Forms.Button btnImageZoomIn;
+    private System.Windows.Forms.Button btnCancel;
 
 		protected override void Dispose( bool disposing )
 		{
@@ -61,7 +61,7 @@ namespace PaletteStar
       this.cbxColorNaming = new System.Windows.Forms.ComboBox ();
       this.borderthumbs = new System.Windows.Forms.ImageList (this.components);
       this.lstBorderStyle = new System.Windows.Forms.ListView ();
-      this.btnImageZoomIn = new System.Windows.Forms.Button ();
+      this.btnCancel = new System.Windows.Forms.Button ();
       this.SuspendLayout ();
       // 
       // lblPaletteName
@@ -179,21 +179,21 @@ namespace PaletteStar
       this.lstBorderStyle.UseCompatibleStateImageBehavior = false;
       this.lstBorderStyle.View = System.Windows.Forms.View.SmallIcon;
       // 
-      // btnImageZoomIn
+      // btnCancel
       // 
-      this.btnImageZoomIn.Anchor = ((System.Windows.Forms.AnchorStyles) ((System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Right)));
-      this.btnImageZoomIn.Location = new System.Drawing.Point (222, 275);
-      this.btnImageZoomIn.Name = "btnImageZoomIn";
-      this.btnImageZoomIn.Size = new System.Drawing.Size (75, 23);
-      this.btnImageZoomIn.TabIndex = 8;
-      this.btnImageZoomIn.Text = "Cancel";
-      this.btnImageZoomIn.UseVisualStyleBackColor = true;
-      this.btnImageZoomIn.Click += new System.EventHandler (this.btnImageZoomIn_Click);
+      this.btnCancel.Anchor = ((System.Windows.Forms.AnchorStyles) ((System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Right)));
+      this.btnCancel.Location = new System.Drawing.Point (222, 275);
+      this.btnCancel.Name = "btnCancel";
+      this.btnCancel.Size = new System.Drawing.Size (75, 23);
+      this.btnCancel.TabIndex = 8;
+      this.btnCancel.Text = "Cancel";
+      this.btnCancel.UseVisualStyleBackColor = true;
+      this.btnCancel.Click += new System.EventHandler (this.btnCancel_Click);
       // 
       // AddPalette
       // 
       this.ClientSize = new System.Drawing.Size (308, 310);
-      this.Controls.Add (this.btnImageZoomIn);
+      this.Controls.Add (this.btnCancel);
       this.Controls.Add (this.lstBorderStyle);
       this.Controls.Add (this.cbxColorNaming);
       this.Controls.Add (this.lblHueDegrees);
@@ -284,7 +284,7 @@ namespace PaletteStar
 		/// <summary>
 		/// This is the handler for the button labelled Cancel.
 		/// </summary>
-		private void btnImageZoomIn_Click(object sender, System.EventArgs e)
+		private void btnCancel_Click(object sender, System.EventArgs e)
 		{
 			// Close the form on cancel
 			this.DialogResult = DialogResult.Cancel;		

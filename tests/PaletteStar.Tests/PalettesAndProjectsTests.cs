@@ -162,7 +162,7 @@ namespace PaletteStar.Tests
                     d.txtPaletteName.Text = "";
                     FormHarness.Call(d, "btnAddPalette_Click", null, EventArgs.Empty);
                     stayedOpen = d.Visible && d.DialogResult == DialogResult.None;
-                    FormHarness.Call(d, "btnImageZoomIn_Click", null, EventArgs.Empty);
+                    FormHarness.Call(d, "btnCancel_Click", null, EventArgs.Empty);
                     return true;
                 };
                 FormHarness.Call(form, "btnNewPalette_Click", null, EventArgs.Empty);
