@@ -18,8 +18,8 @@ namespace PaletteStar
     private System.ComponentModel.IContainer components;
     private System.Windows.Forms.Label lblPaletteName;
     private System.Windows.Forms.Button btnAddPalette;
-    private System.Windows.Forms.Label lblImagePaletteStatus;
-    private System.Windows.Forms.Label lblHueDegrees;
+    private System.Windows.Forms.Label lblBorderStyle;
+    private System.Windows.Forms.Label lblColorNaming;
     public System.Windows.Forms.TextBox txtPaletteName;
     public System.Windows.Forms.ComboBox cbxColorNaming;
     private System.Windows.Forms.ImageList borderthumbs;
@@ -56,8 +56,8 @@ namespace PaletteStar
       this.lblPaletteName = new System.Windows.Forms.Label ();
       this.txtPaletteName = new System.Windows.Forms.TextBox ();
       this.btnAddPalette = new System.Windows.Forms.Button ();
-      this.lblImagePaletteStatus = new System.Windows.Forms.Label ();
-      this.lblHueDegrees = new System.Windows.Forms.Label ();
+      this.lblBorderStyle = new System.Windows.Forms.Label ();
+      this.lblColorNaming = new System.Windows.Forms.Label ();
       this.cbxColorNaming = new System.Windows.Forms.ComboBox ();
       this.borderthumbs = new System.Windows.Forms.ImageList (this.components);
       this.lstBorderStyle = new System.Windows.Forms.ListView ();
@@ -94,23 +94,23 @@ namespace PaletteStar
       this.btnAddPalette.UseVisualStyleBackColor = true;
       this.btnAddPalette.Click += new System.EventHandler (this.btnAddPalette_Click);
       // 
-      // lblImagePaletteStatus
+      // lblBorderStyle
       // 
-      this.lblImagePaletteStatus.AutoSize = true;
-      this.lblImagePaletteStatus.Location = new System.Drawing.Point (12, 68);
-      this.lblImagePaletteStatus.Name = "lblImagePaletteStatus";
-      this.lblImagePaletteStatus.Size = new System.Drawing.Size (97, 13);
-      this.lblImagePaletteStatus.TabIndex = 3;
-      this.lblImagePaletteStatus.Text = "Colour Border Style";
+      this.lblBorderStyle.AutoSize = true;
+      this.lblBorderStyle.Location = new System.Drawing.Point (12, 68);
+      this.lblBorderStyle.Name = "lblBorderStyle";
+      this.lblBorderStyle.Size = new System.Drawing.Size (97, 13);
+      this.lblBorderStyle.TabIndex = 3;
+      this.lblBorderStyle.Text = "Colour Border Style";
       // 
-      // lblHueDegrees
+      // lblColorNaming
       // 
-      this.lblHueDegrees.AutoSize = true;
-      this.lblHueDegrees.Location = new System.Drawing.Point (12, 35);
-      this.lblHueDegrees.Name = "lblHueDegrees";
-      this.lblHueDegrees.Size = new System.Drawing.Size (79, 13);
-      this.lblHueDegrees.TabIndex = 5;
-      this.lblHueDegrees.Text = "Colour Naming ";
+      this.lblColorNaming.AutoSize = true;
+      this.lblColorNaming.Location = new System.Drawing.Point (12, 35);
+      this.lblColorNaming.Name = "lblColorNaming";
+      this.lblColorNaming.Size = new System.Drawing.Size (79, 13);
+      this.lblColorNaming.TabIndex = 5;
+      this.lblColorNaming.Text = "Colour Naming ";
       // 
       // cbxColorNaming
       // 
@@ -196,8 +196,8 @@ namespace PaletteStar
       this.Controls.Add (this.btnCancel);
       this.Controls.Add (this.lstBorderStyle);
       this.Controls.Add (this.cbxColorNaming);
-      this.Controls.Add (this.lblHueDegrees);
-      this.Controls.Add (this.lblImagePaletteStatus);
+      this.Controls.Add (this.lblColorNaming);
+      this.Controls.Add (this.lblBorderStyle);
       this.Controls.Add (this.lblPaletteName);
       this.Controls.Add (this.btnAddPalette);
       this.Controls.Add (this.txtPaletteName);
