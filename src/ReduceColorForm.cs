@@ -12,7 +12,7 @@ namespace PaletteStar
     public class ReduceColorForm : System.Windows.Forms.Form
     {
         private System.ComponentModel.IContainer components;
-        private System.Windows.Forms.Label lblImagePaletteStatus;
+        private System.Windows.Forms.Label lblColors;
         private System.Windows.Forms.TrackBar trackBar;
         private System.Windows.Forms.Button okButton;
         private System.Windows.Forms.Button cancelButton;
@@ -43,7 +43,7 @@ namespace PaletteStar
 
         private void InitializeComponent()
         {
-            this.lblImagePaletteStatus = new System.Windows.Forms.Label();
+            this.lblColors = new System.Windows.Forms.Label();
             this.textBox1 = new System.Windows.Forms.TextBox();
             this.trackBar = new System.Windows.Forms.TrackBar();
             this.okButton = new System.Windows.Forms.Button();
@@ -51,14 +51,14 @@ namespace PaletteStar
             ((System.ComponentModel.ISupportInitialize)(this.trackBar)).BeginInit();
             this.SuspendLayout();
             // 
-            // lblImagePaletteStatus
+            // lblColors
             // 
-            this.lblImagePaletteStatus.AutoSize = true;
-            this.lblImagePaletteStatus.Location = new System.Drawing.Point(12, 9);
-            this.lblImagePaletteStatus.Name = "lblImagePaletteStatus";
-            this.lblImagePaletteStatus.Size = new System.Drawing.Size(45, 13);
-            this.lblImagePaletteStatus.TabIndex = 0;
-            this.lblImagePaletteStatus.Text = "Colours:";
+            this.lblColors.AutoSize = true;
+            this.lblColors.Location = new System.Drawing.Point(12, 9);
+            this.lblColors.Name = "lblColors";
+            this.lblColors.Size = new System.Drawing.Size(45, 13);
+            this.lblColors.TabIndex = 0;
+            this.lblColors.Text = "Colours:";
             // 
             // textBox1
             // 
@@ -111,7 +111,7 @@ namespace PaletteStar
             this.Controls.Add(this.okButton);
             this.Controls.Add(this.trackBar);
             this.Controls.Add(this.textBox1);
-            this.Controls.Add(this.lblImagePaletteStatus);
+            this.Controls.Add(this.lblColors);
             this.FormBorderStyle = System.Windows.Forms.FormBorderStyle.FixedDialog;
             this.MaximizeBox = false;
             this.Name = "ReduceColorForm";
