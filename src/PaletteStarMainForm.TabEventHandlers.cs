@@ -520,7 +520,7 @@ namespace PaletteStar
                     {
                         // int.Parse throws if the dialog text is not a whole number, since no
                         // validation is applied here.
-                        int colors = int.Parse(reduceColorsForm.textBox1.Text);
+                        int colors = int.Parse(reduceColorsForm.txtColorCount.Text);
 
                         //use the full image to get better color conversion prediction.
                         //do the color reduction:

@@ -6,7 +6,7 @@ namespace PaletteStar
     using System.Windows.Forms;
 
     /// <summary>
-    /// Dialog for picking a colour count. The caller reads the chosen value from textBox1 after OK
+    /// Dialog for picking a colour count. The caller reads the chosen value from txtColorCount after OK
     /// closes the dialog.
     /// </summary>
     public class ReduceColorForm : System.Windows.Forms.Form
@@ -16,20 +16,20 @@ namespace PaletteStar
         private System.Windows.Forms.TrackBar trackBar;
         private System.Windows.Forms.Button okButton;
         private System.Windows.Forms.Button cancelButton;
-        public System.Windows.Forms.TextBox textBox1;
+        public System.Windows.Forms.TextBox txtColorCount;
 
         public ReduceColorForm()
         {
             this.InitializeComponent();
-            // Kept in step with the track bar. textBox1 is read-only, so after this only
+            // Kept in step with the track bar. txtColorCount is read-only, so after this only
             // trackBar_Scroll changes it, always to a value from 6 to 255.
-            this.textBox1.Text = "128";
+            this.txtColorCount.Text = "128";
             this.trackBar.Value = 128;
         }
 
         private void trackBar_Scroll(object sender, EventArgs e)
         {
-            this.textBox1.Text = this.trackBar.Value.ToString();
+            this.txtColorCount.Text = this.trackBar.Value.ToString();
         }
 
         protected override void Dispose(bool disposing)
@@ -44,7 +44,7 @@ namespace PaletteStar
         private void InitializeComponent()
         {
             this.lblColors = new System.Windows.Forms.Label();
-            this.textBox1 = new System.Windows.Forms.TextBox();
+            this.txtColorCount = new System.Windows.Forms.TextBox();
             this.trackBar = new System.Windows.Forms.TrackBar();
             this.okButton = new System.Windows.Forms.Button();
             this.cancelButton = new System.Windows.Forms.Button();
@@ -60,13 +60,13 @@ namespace PaletteStar
             this.lblColors.TabIndex = 0;
             this.lblColors.Text = "Colours:";
             // 
-            // textBox1
+            // txtColorCount
             // 
-            this.textBox1.Location = new System.Drawing.Point(77, 6);
-            this.textBox1.Name = "textBox1";
-            this.textBox1.ReadOnly = true;
-            this.textBox1.Size = new System.Drawing.Size(100, 20);
-            this.textBox1.TabIndex = 1;
+            this.txtColorCount.Location = new System.Drawing.Point(77, 6);
+            this.txtColorCount.Name = "txtColorCount";
+            this.txtColorCount.ReadOnly = true;
+            this.txtColorCount.Size = new System.Drawing.Size(100, 20);
+            this.txtColorCount.TabIndex = 1;
             // 
             // trackBar
             // 
@@ -110,7 +110,7 @@ namespace PaletteStar
             this.Controls.Add(this.cancelButton);
             this.Controls.Add(this.okButton);
             this.Controls.Add(this.trackBar);
-            this.Controls.Add(this.textBox1);
+            this.Controls.Add(this.txtColorCount);
             this.Controls.Add(this.lblColors);
             this.FormBorderStyle = System.Windows.Forms.FormBorderStyle.FixedDialog;
             this.MaximizeBox = false;

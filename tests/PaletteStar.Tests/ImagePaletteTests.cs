@@ -130,7 +130,7 @@ namespace PaletteStar.Tests
 
                 // Past the licence check: the dialog's value handed to the reduction, as the button does.
                 ThumbnailGridItem shown = FormHarness.Get<ThumbnailGridItem>(form, "selectedImage");
-                int colors = int.Parse(new ReduceColorForm().textBox1.Text);
+                int colors = int.Parse(new ReduceColorForm().txtColorCount.Text);
                 Bitmap reduced = ImageFunctions.getImageReduced((Bitmap)shown.originalFullImage, colors);
 
                 HashSet<Color> used = new HashSet<Color>();
