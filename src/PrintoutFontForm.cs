@@ -7,7 +7,7 @@ namespace PaletteStar
     {
         private System.ComponentModel.IContainer components = null;
 
-        private System.Windows.Forms.Label label1;
+        private System.Windows.Forms.Label lblSelectFonts;
         private System.Windows.Forms.Label lblMainHeading;
         private System.Windows.Forms.Button btnMainHeading;
         private System.Windows.Forms.Button btnMinorHeading;
@@ -42,7 +42,7 @@ namespace PaletteStar
 
         private void InitializeComponent()
         {
-            this.label1 = new System.Windows.Forms.Label();
+            this.lblSelectFonts = new System.Windows.Forms.Label();
             this.lblMainHeading = new System.Windows.Forms.Label();
             this.lblMainHeadingSample = new System.Windows.Forms.Label();
             this.btnMainHeading = new System.Windows.Forms.Button();
@@ -57,14 +57,14 @@ namespace PaletteStar
             this.lblUnregistered = new System.Windows.Forms.Label();
             this.SuspendLayout();
             // 
-            // label1
+            // lblSelectFonts
             // 
-            this.label1.AutoSize = true;
-            this.label1.Location = new System.Drawing.Point(12, 9);
-            this.label1.Name = "label1";
-            this.label1.Size = new System.Drawing.Size(302, 13);
-            this.label1.TabIndex = 0;
-            this.label1.Text = "Select the fonts you\'d like for the different areas of the printout.";
+            this.lblSelectFonts.AutoSize = true;
+            this.lblSelectFonts.Location = new System.Drawing.Point(12, 9);
+            this.lblSelectFonts.Name = "lblSelectFonts";
+            this.lblSelectFonts.Size = new System.Drawing.Size(302, 13);
+            this.lblSelectFonts.TabIndex = 0;
+            this.lblSelectFonts.Text = "Select the fonts you\'d like for the different areas of the printout.";
             // 
             // lblMainHeading
             // 
@@ -198,7 +198,7 @@ namespace PaletteStar
             this.Controls.Add(this.btnMainHeading);
             this.Controls.Add(this.lblMainHeadingSample);
             this.Controls.Add(this.lblMainHeading);
-            this.Controls.Add(this.label1);
+            this.Controls.Add(this.lblSelectFonts);
             this.FormBorderStyle = System.Windows.Forms.FormBorderStyle.FixedDialog;
             this.MaximizeBox = false;
             this.MinimizeBox = false;
