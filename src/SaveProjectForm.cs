@@ -9,13 +9,10 @@ using System.ComponentModel;
 namespace PaletteStar
 {
   /// <summary>
-  /// Summary description for SaveProjectForm.
+  /// Dialog asking for a project name. The caller reads txtProjectName after OK.
   /// </summary>
   public class SaveProjectForm : System.Windows.Forms.Form
   {
-    /// <summary>
-    /// Dialog asking for a project name. The caller reads txtProjectName after OK.
-    /// </summary>
     private System.ComponentModel.IContainer components = null;
     private System.Windows.Forms.Label lblProjectName;
     private System.Windows.Forms.ToolTip ttpInvalidChars;
