@@ -140,14 +140,13 @@ namespace PaletteStar
 			ia.Dispose();
 
 			//create sized preview
-			Image i = remapped;
 			Bitmap b = new Bitmap(this.pbxPreviewColor.Width, this.pbxPreviewColor.Height ,PixelFormat.Format32bppRgb);
 			Graphics g2 = Graphics.FromImage(b);
 			g2.SmoothingMode = SmoothingMode.AntiAlias;
 			g2.InterpolationMode = InterpolationMode.Bilinear;
-			g2.DrawImage(i,0,0, b.Width, b.Height);
+			g2.DrawImage(remapped,0,0, b.Width, b.Height);
 			g2.Dispose();
-			i.Dispose();
+			remapped.Dispose();
 			Image previous = this.pbxPreviewColor.Image;
 			this.pbxPreviewColor.Image = b;
 			if (previous != null)
