@@ -452,13 +452,13 @@ namespace PaletteStar
 
         void nudOffset_ValueChanged(object sender, EventArgs e)
         {
-            double offset = (double)(double)nudOffset.Value / 360;
+            double offset = (double)nudOffset.Value / 360;
             updateSplitComplements(offset);
         }
 
         void nudIncrement_ValueChanged(object sender, EventArgs e)
         {
-            double increment = (double)(double)nudIncrement.Value / 360;
+            double increment = (double)nudIncrement.Value / 360;
             updateAnalogousColors(increment);
         }
 
@@ -481,9 +481,9 @@ namespace PaletteStar
             pnlTriad3.BackColor = MainColorPicker.AdobeColors.HSL_to_RGB(hslColour);
             
             //recreate analogous and split complements colors
-            double increment = (double)(double)nudIncrement.Value / 360;
+            double increment = (double)nudIncrement.Value / 360;
             updateAnalogousColors(increment);
-            double offset = (double)(double)nudOffset.Value / 360;
+            double offset = (double)nudOffset.Value / 360;
             updateSplitComplements(offset);
 
         }
