@@ -464,17 +464,17 @@ namespace PaletteStar
 
         void pnlSelectedColor_BackColorChanged(object sender, EventArgs e)
         {
-            Panel sender2 = (Panel)sender;
+            Panel panel = (Panel)sender;
 
             //complementary  color
-            pnlComplement1.BackColor = sender2.BackColor;
-            MainColorPicker.AdobeColors.HSL hslColour = MainColorPicker.AdobeColors.RGB_to_HSL(sender2.BackColor);
+            pnlComplement1.BackColor = panel.BackColor;
+            MainColorPicker.AdobeColors.HSL hslColour = MainColorPicker.AdobeColors.RGB_to_HSL(panel.BackColor);
             hslColour.H = (hslColour.H + 0.5) % 1;
             pnlComplement2.BackColor = MainColorPicker.AdobeColors.HSL_to_RGB(hslColour);
 
             //triad colors
             hslColour.H = (hslColour.H + 0.5) % 1;
-            pnlTriad1.BackColor = sender2.BackColor;
+            pnlTriad1.BackColor = panel.BackColor;
             hslColour.H = (hslColour.H + 0.3333) % 1;
             pnlTriad2.BackColor = MainColorPicker.AdobeColors.HSL_to_RGB(hslColour);
             hslColour.H = (hslColour.H + 0.3333) % 1;
