@@ -298,13 +298,13 @@ namespace PaletteStar
 
         private void PaletteStarMainForm_FormClosing(object sender, FormClosingEventArgs e)
         {
-            bool cancelled = true;
+            bool allowClose = true;
 
             if (!registered && projectChangesMade)
             {
                 if (DialogResult.No == MessageBox.Show("This version of Palette Star is not registered, so you cannot save your work. Do you want to quit anyway?", "Discard Project?", MessageBoxButtons.YesNo, MessageBoxIcon.Warning))
                 {
-                    cancelled = false;
+                    allowClose = false;
                 }
             }
             else
@@ -315,7 +315,7 @@ namespace PaletteStar
                     {
                         // Cancel the close operation
                         case DialogResult.Cancel:
-                            cancelled = false;
+                            allowClose = false;
                             break;
                         // Close without saving.
                         case DialogResult.No:
@@ -326,7 +326,7 @@ namespace PaletteStar
                             if (startSaveAllProject() == false)
                             {
                                 //if the project isnt saved the close is cancelled
-                                cancelled = false;
+                                allowClose = false;
                             }
                             break;
                     }
@@ -335,7 +335,7 @@ namespace PaletteStar
 
 
             //if they arent cancelled disopse of the files
-            if (cancelled)
+            if (allowClose)
             {
                 // Close the FileStreams and delete images
                 foreach (FileStream tempImageStream in tempImageStreams)
