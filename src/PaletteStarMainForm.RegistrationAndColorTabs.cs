@@ -268,12 +268,12 @@ namespace PaletteStar
                 FileInfo currentFile = new FileInfo(args[0]);
                 switch (currentFile.Extension.ToUpper())
                 {
-                    //Pallete
+                    //Project
                     case ".XPJ":
                         //Color library
                     case ".XCL":
                     case ".ACO":
-                        //Color pallete
+                        //Color palette and palette printout
                     case ".XCP":
                     case ".XPP":
                         openFile(args[0]);
