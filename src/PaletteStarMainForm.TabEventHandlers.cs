@@ -550,7 +550,7 @@ namespace PaletteStar
 		{
 			foreach(Control c in pnlColorLibrary.Controls)
 			{
-				//all panels in here are colouredcolorpanels
+				//all controls in here are colour Panels
 				highlightPanel((Panel)c);
 			}
 			allSelected = true;
@@ -560,7 +560,7 @@ namespace PaletteStar
 		{
 			foreach(Control c in pnlColorLibrary.Controls)
 			{
-				//all panels in here are colouredcolorpanels
+				//all controls in here are colour Panels
 				unhighlightPanel((Panel)c);
 			}
 			allSelected = false;
