@@ -799,12 +799,10 @@ namespace PaletteStar
 			//clear the image on the window
 			System.Reflection.Assembly _thisExe;
 			_thisExe = System.Reflection.Assembly.GetExecutingAssembly();
-			System.IO.Stream file1;
 								
 			// This depends on blank1px.bmp being embedded under the assembly's default namespace.
 			// A missing resource gives a null stream, and new Bitmap throws on it.
-			file1=_thisExe.GetManifestResourceStream(_thisExe.GetName().Name + ".blank1px.bmp");
-			pbxBorderStylePreview.Image = new Bitmap(file1);
+			pbxBorderStylePreview.Image = new Bitmap(_thisExe.GetManifestResourceStream(_thisExe.GetName().Name + ".blank1px.bmp"));
 			
 			// As when the shown thumbnail is deleted, the viewer is left with no image, so nothing
 			// counts as shown and no palette, save or colour is taken from a removed image.
