@@ -929,8 +929,7 @@ namespace PaletteStar
 			//load a list of colour panels to be sorted
 			foreach(Control c in ((PaletteTabPage)tbcPalettes.SelectedTab).flpColorFlowPanel.Controls)
 			{
-				TableLayoutPanel currentlyAt = (TableLayoutPanel)c;
-				colors.Add(currentlyAt);
+				colors.Add((TableLayoutPanel)c);
 			}
 
 			// ArrayList.Sort is not stable, so colours that ColorComparer treats as equal may
