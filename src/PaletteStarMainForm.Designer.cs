@@ -1182,8 +1182,8 @@ namespace PaletteStar
             this.colorWheelTabPage.Size = new System.Drawing.Size(514, 449);
             this.colorWheelTabPage.TabIndex = 2;
             this.colorWheelTabPage.Text = "Colour Wheel";
-            this.colorWheelTabPage.Enter += new System.EventHandler(this.tabPage3_Enter);
-            this.colorWheelTabPage.Paint += new System.Windows.Forms.PaintEventHandler(this.tabPage3_Paint);
+            this.colorWheelTabPage.Enter += new System.EventHandler(this.colorWheelTabPage_Enter);
+            this.colorWheelTabPage.Paint += new System.Windows.Forms.PaintEventHandler(this.colorWheelTabPage_Paint);
             //
             // lblHueDegrees0
             //

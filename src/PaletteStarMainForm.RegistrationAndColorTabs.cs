@@ -604,7 +604,7 @@ namespace PaletteStar
         }
 
         //redraw on colour wheel picker 
-        private void tabPage3_Paint(object sender, PaintEventArgs e)
+        private void colorWheelTabPage_Paint(object sender, PaintEventArgs e)
         {
             switch (changeType)
             {
@@ -875,7 +875,7 @@ namespace PaletteStar
             addColorToRightPanel(pnlSelectedColor.BackColor, true);
         }
 
-        private void tabPage3_Enter(object sender, EventArgs e)
+        private void colorWheelTabPage_Enter(object sender, EventArgs e)
         {
 
         }
