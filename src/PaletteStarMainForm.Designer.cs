@@ -107,9 +107,9 @@ namespace PaletteStar
             this.btnAddColor = new System.Windows.Forms.Button();
             this.pnlColorPickerPreview = new System.Windows.Forms.Panel();
             this.colorWheelTabPage = new System.Windows.Forms.TabPage();
-            this.lblHueDegrees0 = new System.Windows.Forms.Label();
-            this.lblImagePaletteStatus9 = new System.Windows.Forms.Label();
-            this.lblImagePaletteStatus1 = new System.Windows.Forms.Label();
+            this.lblWheelBrightnessPercent = new System.Windows.Forms.Label();
+            this.lblWheelSaturationPercent = new System.Windows.Forms.Label();
+            this.lblWheelHueDegrees = new System.Windows.Forms.Label();
             this.grpAnalogousColors = new System.Windows.Forms.GroupBox();
             this.lblHueDegrees2 = new System.Windows.Forms.Label();
             this.lblAnalogousSeparation = new System.Windows.Forms.Label();
@@ -123,20 +123,20 @@ namespace PaletteStar
             this.pnlAnalogous3 = new System.Windows.Forms.Panel();
             this.pnlAnalogous2 = new System.Windows.Forms.Panel();
             this.pnlAnalogous1 = new System.Windows.Forms.Panel();
-            this.lblImagePaletteStatus5 = new System.Windows.Forms.Label();
-            this.lblImagePaletteStatus6 = new System.Windows.Forms.Label();
-            this.lblImagePaletteStatus7 = new System.Windows.Forms.Label();
+            this.lblBlue = new System.Windows.Forms.Label();
+            this.lblRed = new System.Windows.Forms.Label();
+            this.lblGreen = new System.Windows.Forms.Label();
             this.nudBlue = new System.Windows.Forms.NumericUpDown();
             this.nudGreen = new System.Windows.Forms.NumericUpDown();
             this.nudRed = new System.Windows.Forms.NumericUpDown();
-            this.lblImagePaletteStatus2 = new System.Windows.Forms.Label();
-            this.lblImagePaletteStatus3 = new System.Windows.Forms.Label();
-            this.lblImagePaletteStatus4 = new System.Windows.Forms.Label();
+            this.lblBrightness = new System.Windows.Forms.Label();
+            this.lblSaturation = new System.Windows.Forms.Label();
+            this.lblHue = new System.Windows.Forms.Label();
             this.nudBrightness = new System.Windows.Forms.NumericUpDown();
             this.nudSaturation = new System.Windows.Forms.NumericUpDown();
             this.nudHue = new System.Windows.Forms.NumericUpDown();
             this.grpSplitComplements = new System.Windows.Forms.GroupBox();
-            this.lblImagePaletteStatus8 = new System.Windows.Forms.Label();
+            this.lblOffsetDegrees = new System.Windows.Forms.Label();
             this.lblComplementSeparation = new System.Windows.Forms.Label();
             this.nudOffset = new System.Windows.Forms.NumericUpDown();
             this.pnlSplitComplement3 = new System.Windows.Forms.Panel();
@@ -1153,19 +1153,19 @@ namespace PaletteStar
             //
             // colorWheelTabPage
             //
-            this.colorWheelTabPage.Controls.Add(this.lblHueDegrees0);
-            this.colorWheelTabPage.Controls.Add(this.lblImagePaletteStatus9);
-            this.colorWheelTabPage.Controls.Add(this.lblImagePaletteStatus1);
+            this.colorWheelTabPage.Controls.Add(this.lblWheelBrightnessPercent);
+            this.colorWheelTabPage.Controls.Add(this.lblWheelSaturationPercent);
+            this.colorWheelTabPage.Controls.Add(this.lblWheelHueDegrees);
             this.colorWheelTabPage.Controls.Add(this.grpAnalogousColors);
-            this.colorWheelTabPage.Controls.Add(this.lblImagePaletteStatus5);
-            this.colorWheelTabPage.Controls.Add(this.lblImagePaletteStatus6);
-            this.colorWheelTabPage.Controls.Add(this.lblImagePaletteStatus7);
+            this.colorWheelTabPage.Controls.Add(this.lblBlue);
+            this.colorWheelTabPage.Controls.Add(this.lblRed);
+            this.colorWheelTabPage.Controls.Add(this.lblGreen);
             this.colorWheelTabPage.Controls.Add(this.nudBlue);
             this.colorWheelTabPage.Controls.Add(this.nudGreen);
             this.colorWheelTabPage.Controls.Add(this.nudRed);
-            this.colorWheelTabPage.Controls.Add(this.lblImagePaletteStatus2);
-            this.colorWheelTabPage.Controls.Add(this.lblImagePaletteStatus3);
-            this.colorWheelTabPage.Controls.Add(this.lblImagePaletteStatus4);
+            this.colorWheelTabPage.Controls.Add(this.lblBrightness);
+            this.colorWheelTabPage.Controls.Add(this.lblSaturation);
+            this.colorWheelTabPage.Controls.Add(this.lblHue);
             this.colorWheelTabPage.Controls.Add(this.nudBrightness);
             this.colorWheelTabPage.Controls.Add(this.nudSaturation);
             this.colorWheelTabPage.Controls.Add(this.nudHue);
@@ -1185,32 +1185,32 @@ namespace PaletteStar
             this.colorWheelTabPage.Enter += new System.EventHandler(this.colorWheelTabPage_Enter);
             this.colorWheelTabPage.Paint += new System.Windows.Forms.PaintEventHandler(this.colorWheelTabPage_Paint);
             //
-            // lblHueDegrees0
+            // lblWheelBrightnessPercent
             //
-            this.lblHueDegrees0.AutoSize = true;
-            this.lblHueDegrees0.Location = new System.Drawing.Point(387, 59);
-            this.lblHueDegrees0.Name = "lblHueDegrees0";
-            this.lblHueDegrees0.Size = new System.Drawing.Size(15, 13);
-            this.lblHueDegrees0.TabIndex = 63;
-            this.lblHueDegrees0.Text = "%";
+            this.lblWheelBrightnessPercent.AutoSize = true;
+            this.lblWheelBrightnessPercent.Location = new System.Drawing.Point(387, 59);
+            this.lblWheelBrightnessPercent.Name = "lblWheelBrightnessPercent";
+            this.lblWheelBrightnessPercent.Size = new System.Drawing.Size(15, 13);
+            this.lblWheelBrightnessPercent.TabIndex = 63;
+            this.lblWheelBrightnessPercent.Text = "%";
             //
-            // lblImagePaletteStatus9
+            // lblWheelSaturationPercent
             //
-            this.lblImagePaletteStatus9.AutoSize = true;
-            this.lblImagePaletteStatus9.Location = new System.Drawing.Point(387, 33);
-            this.lblImagePaletteStatus9.Name = "lblImagePaletteStatus9";
-            this.lblImagePaletteStatus9.Size = new System.Drawing.Size(15, 13);
-            this.lblImagePaletteStatus9.TabIndex = 62;
-            this.lblImagePaletteStatus9.Text = "%";
+            this.lblWheelSaturationPercent.AutoSize = true;
+            this.lblWheelSaturationPercent.Location = new System.Drawing.Point(387, 33);
+            this.lblWheelSaturationPercent.Name = "lblWheelSaturationPercent";
+            this.lblWheelSaturationPercent.Size = new System.Drawing.Size(15, 13);
+            this.lblWheelSaturationPercent.TabIndex = 62;
+            this.lblWheelSaturationPercent.Text = "%";
             //
-            // lblImagePaletteStatus1
+            // lblWheelHueDegrees
             //
-            this.lblImagePaletteStatus1.AutoSize = true;
-            this.lblImagePaletteStatus1.Location = new System.Drawing.Point(387, 11);
-            this.lblImagePaletteStatus1.Name = "lblImagePaletteStatus1";
-            this.lblImagePaletteStatus1.Size = new System.Drawing.Size(11, 13);
-            this.lblImagePaletteStatus1.TabIndex = 61;
-            this.lblImagePaletteStatus1.Text = "°";
+            this.lblWheelHueDegrees.AutoSize = true;
+            this.lblWheelHueDegrees.Location = new System.Drawing.Point(387, 11);
+            this.lblWheelHueDegrees.Name = "lblWheelHueDegrees";
+            this.lblWheelHueDegrees.Size = new System.Drawing.Size(11, 13);
+            this.lblWheelHueDegrees.TabIndex = 61;
+            this.lblWheelHueDegrees.Text = "°";
             //
             // grpAnalogousColors
             //
@@ -1360,35 +1360,35 @@ namespace PaletteStar
             this.pnlAnalogous1.MouseClick += new System.Windows.Forms.MouseEventHandler(this.UpdateColorFromPanelClick);
             this.pnlAnalogous1.MouseEnter += new System.EventHandler(this.UpdateHandCursorEnter);
             //
-            // lblImagePaletteStatus5
+            // lblBlue
             //
-            this.lblImagePaletteStatus5.Font = new System.Drawing.Font("Microsoft Sans Serif", 8.25f, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
-            this.lblImagePaletteStatus5.Location = new System.Drawing.Point(408, 57);
-            this.lblImagePaletteStatus5.Name = "lblImagePaletteStatus5";
-            this.lblImagePaletteStatus5.Size = new System.Drawing.Size(48, 23);
-            this.lblImagePaletteStatus5.TabIndex = 59;
-            this.lblImagePaletteStatus5.Text = "Blue";
-            this.lblImagePaletteStatus5.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
+            this.lblBlue.Font = new System.Drawing.Font("Microsoft Sans Serif", 8.25f, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.lblBlue.Location = new System.Drawing.Point(408, 57);
+            this.lblBlue.Name = "lblBlue";
+            this.lblBlue.Size = new System.Drawing.Size(48, 23);
+            this.lblBlue.TabIndex = 59;
+            this.lblBlue.Text = "Blue";
+            this.lblBlue.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
             //
-            // lblImagePaletteStatus6
+            // lblRed
             //
-            this.lblImagePaletteStatus6.Font = new System.Drawing.Font("Microsoft Sans Serif", 8.25f, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
-            this.lblImagePaletteStatus6.Location = new System.Drawing.Point(408, 9);
-            this.lblImagePaletteStatus6.Name = "lblImagePaletteStatus6";
-            this.lblImagePaletteStatus6.Size = new System.Drawing.Size(48, 23);
-            this.lblImagePaletteStatus6.TabIndex = 57;
-            this.lblImagePaletteStatus6.Text = "Red";
-            this.lblImagePaletteStatus6.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
+            this.lblRed.Font = new System.Drawing.Font("Microsoft Sans Serif", 8.25f, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.lblRed.Location = new System.Drawing.Point(408, 9);
+            this.lblRed.Name = "lblRed";
+            this.lblRed.Size = new System.Drawing.Size(48, 23);
+            this.lblRed.TabIndex = 57;
+            this.lblRed.Text = "Red";
+            this.lblRed.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
             //
-            // lblImagePaletteStatus7
+            // lblGreen
             //
-            this.lblImagePaletteStatus7.Font = new System.Drawing.Font("Microsoft Sans Serif", 8.25f, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
-            this.lblImagePaletteStatus7.Location = new System.Drawing.Point(408, 33);
-            this.lblImagePaletteStatus7.Name = "lblImagePaletteStatus7";
-            this.lblImagePaletteStatus7.Size = new System.Drawing.Size(48, 23);
-            this.lblImagePaletteStatus7.TabIndex = 58;
-            this.lblImagePaletteStatus7.Text = "Green";
-            this.lblImagePaletteStatus7.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
+            this.lblGreen.Font = new System.Drawing.Font("Microsoft Sans Serif", 8.25f, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.lblGreen.Location = new System.Drawing.Point(408, 33);
+            this.lblGreen.Name = "lblGreen";
+            this.lblGreen.Size = new System.Drawing.Size(48, 23);
+            this.lblGreen.TabIndex = 58;
+            this.lblGreen.Text = "Green";
+            this.lblGreen.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
             //
             // nudBlue
             //
@@ -1414,35 +1414,35 @@ namespace PaletteStar
             this.nudRed.Size = new System.Drawing.Size(46, 20);
             this.nudRed.TabIndex = 54;
             //
-            // lblImagePaletteStatus2
+            // lblBrightness
             //
-            this.lblImagePaletteStatus2.Font = new System.Drawing.Font("Microsoft Sans Serif", 8.25f, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
-            this.lblImagePaletteStatus2.Location = new System.Drawing.Point(261, 57);
-            this.lblImagePaletteStatus2.Name = "lblImagePaletteStatus2";
-            this.lblImagePaletteStatus2.Size = new System.Drawing.Size(72, 23);
-            this.lblImagePaletteStatus2.TabIndex = 53;
-            this.lblImagePaletteStatus2.Text = "Brightness";
-            this.lblImagePaletteStatus2.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
+            this.lblBrightness.Font = new System.Drawing.Font("Microsoft Sans Serif", 8.25f, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.lblBrightness.Location = new System.Drawing.Point(261, 57);
+            this.lblBrightness.Name = "lblBrightness";
+            this.lblBrightness.Size = new System.Drawing.Size(72, 23);
+            this.lblBrightness.TabIndex = 53;
+            this.lblBrightness.Text = "Brightness";
+            this.lblBrightness.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
             //
-            // lblImagePaletteStatus3
+            // lblSaturation
             //
-            this.lblImagePaletteStatus3.Font = new System.Drawing.Font("Microsoft Sans Serif", 8.25f, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
-            this.lblImagePaletteStatus3.Location = new System.Drawing.Point(261, 33);
-            this.lblImagePaletteStatus3.Name = "lblImagePaletteStatus3";
-            this.lblImagePaletteStatus3.Size = new System.Drawing.Size(72, 23);
-            this.lblImagePaletteStatus3.TabIndex = 52;
-            this.lblImagePaletteStatus3.Text = "Saturation";
-            this.lblImagePaletteStatus3.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
+            this.lblSaturation.Font = new System.Drawing.Font("Microsoft Sans Serif", 8.25f, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.lblSaturation.Location = new System.Drawing.Point(261, 33);
+            this.lblSaturation.Name = "lblSaturation";
+            this.lblSaturation.Size = new System.Drawing.Size(72, 23);
+            this.lblSaturation.TabIndex = 52;
+            this.lblSaturation.Text = "Saturation";
+            this.lblSaturation.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
             //
-            // lblImagePaletteStatus4
+            // lblHue
             //
-            this.lblImagePaletteStatus4.Font = new System.Drawing.Font("Microsoft Sans Serif", 8.25f, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
-            this.lblImagePaletteStatus4.Location = new System.Drawing.Point(261, 9);
-            this.lblImagePaletteStatus4.Name = "lblImagePaletteStatus4";
-            this.lblImagePaletteStatus4.Size = new System.Drawing.Size(72, 23);
-            this.lblImagePaletteStatus4.TabIndex = 51;
-            this.lblImagePaletteStatus4.Text = "Hue";
-            this.lblImagePaletteStatus4.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
+            this.lblHue.Font = new System.Drawing.Font("Microsoft Sans Serif", 8.25f, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.lblHue.Location = new System.Drawing.Point(261, 9);
+            this.lblHue.Name = "lblHue";
+            this.lblHue.Size = new System.Drawing.Size(72, 23);
+            this.lblHue.TabIndex = 51;
+            this.lblHue.Text = "Hue";
+            this.lblHue.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
             //
             // nudBrightness
             //
@@ -1468,7 +1468,7 @@ namespace PaletteStar
             //
             // grpSplitComplements
             //
-            this.grpSplitComplements.Controls.Add(this.lblImagePaletteStatus8);
+            this.grpSplitComplements.Controls.Add(this.lblOffsetDegrees);
             this.grpSplitComplements.Controls.Add(this.lblComplementSeparation);
             this.grpSplitComplements.Controls.Add(this.nudOffset);
             this.grpSplitComplements.Controls.Add(this.pnlSplitComplement3);
@@ -1481,14 +1481,14 @@ namespace PaletteStar
             this.grpSplitComplements.TabStop = false;
             this.grpSplitComplements.Text = "Split Complements";
             //
-            // lblImagePaletteStatus8
+            // lblOffsetDegrees
             //
-            this.lblImagePaletteStatus8.AutoSize = true;
-            this.lblImagePaletteStatus8.Location = new System.Drawing.Point(63, 34);
-            this.lblImagePaletteStatus8.Name = "lblImagePaletteStatus8";
-            this.lblImagePaletteStatus8.Size = new System.Drawing.Size(11, 13);
-            this.lblImagePaletteStatus8.TabIndex = 62;
-            this.lblImagePaletteStatus8.Text = "°";
+            this.lblOffsetDegrees.AutoSize = true;
+            this.lblOffsetDegrees.Location = new System.Drawing.Point(63, 34);
+            this.lblOffsetDegrees.Name = "lblOffsetDegrees";
+            this.lblOffsetDegrees.Size = new System.Drawing.Size(11, 13);
+            this.lblOffsetDegrees.TabIndex = 62;
+            this.lblOffsetDegrees.Text = "°";
             //
             // lblComplementSeparation
             //

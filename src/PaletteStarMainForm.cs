@@ -112,19 +112,19 @@ namespace PaletteStar
         /// Internal rather than private, so other classes in the same assembly can read and set
         /// these labels directly.
         /// </summary>
-        internal System.Windows.Forms.Label lblImagePaletteStatus2;
-        internal System.Windows.Forms.Label lblImagePaletteStatus3;
-        internal System.Windows.Forms.Label lblImagePaletteStatus4;
+        internal System.Windows.Forms.Label lblBrightness;
+        internal System.Windows.Forms.Label lblSaturation;
+        internal System.Windows.Forms.Label lblHue;
         private System.Windows.Forms.NumericUpDown nudBlue;
         private System.Windows.Forms.NumericUpDown nudGreen;
         private System.Windows.Forms.NumericUpDown nudRed;
         /// <summary>
-        /// Internal, as with the status labels above. Access from outside this form is allowed
+        /// Internal, as with the labels above. Access from outside this form is allowed
         /// within the assembly.
         /// </summary>
-        internal System.Windows.Forms.Label lblImagePaletteStatus5;
-        internal System.Windows.Forms.Label lblImagePaletteStatus6;
-        internal System.Windows.Forms.Label lblImagePaletteStatus7;
+        internal System.Windows.Forms.Label lblBlue;
+        internal System.Windows.Forms.Label lblRed;
+        internal System.Windows.Forms.Label lblGreen;
         private System.Windows.Forms.GroupBox grpTints;
         private System.Windows.Forms.GroupBox grpTones;
         private System.Windows.Forms.Panel pnlTone9;
@@ -167,10 +167,10 @@ namespace PaletteStar
         private System.Windows.Forms.Panel pnlAnalogous3;
         private System.Windows.Forms.Panel pnlAnalogous2;
         private System.Windows.Forms.Panel pnlAnalogous1;
-        private System.Windows.Forms.Label lblHueDegrees0;
-        private System.Windows.Forms.Label lblImagePaletteStatus9;
-        private System.Windows.Forms.Label lblImagePaletteStatus1;
-        private System.Windows.Forms.Label lblImagePaletteStatus8;
+        private System.Windows.Forms.Label lblWheelBrightnessPercent;
+        private System.Windows.Forms.Label lblWheelSaturationPercent;
+        private System.Windows.Forms.Label lblWheelHueDegrees;
+        private System.Windows.Forms.Label lblOffsetDegrees;
         private System.Windows.Forms.Label lblHueDegrees2;
         private System.Windows.Forms.Label lblAnalogousSeparation;
         private System.Windows.Forms.NumericUpDown nudIncrement;
