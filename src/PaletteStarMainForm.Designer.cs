@@ -178,7 +178,7 @@ namespace PaletteStar
             this.toolStripStatuslblHueDegrees = new System.Windows.Forms.ToolStripStatusLabel();
             this.openFileDialog1 = new System.Windows.Forms.OpenFileDialog();
             this.toolTip1 = new System.Windows.Forms.ToolTip(this.components);
-            this.pnColorLibrarylMainPanel = new System.Windows.Forms.Panel();
+            this.pnlColorLibraryMainPanel = new System.Windows.Forms.Panel();
             this.createPaletteBackgroundWorker = new System.ComponentModel.BackgroundWorker();
             this.openImagesBackgroundWorker1 = new System.ComponentModel.BackgroundWorker();
             this.grpColorLibraryMainGroupBox = new System.Windows.Forms.GroupBox();
@@ -212,7 +212,7 @@ namespace PaletteStar
             ((System.ComponentModel.ISupportInitialize)(this.pbxBorderStylePreview)).BeginInit();
             this.printoutsTabPage.SuspendLayout();
             this.sstMainFormStatusStrip.SuspendLayout();
-            this.pnColorLibrarylMainPanel.SuspendLayout();
+            this.pnlColorLibraryMainPanel.SuspendLayout();
             this.grpColorLibraryMainGroupBox.SuspendLayout();
             this.SuspendLayout();
             //
@@ -1954,16 +1954,16 @@ namespace PaletteStar
             this.toolTip1.InitialDelay = 50;
             this.toolTip1.ReshowDelay = 10;
             //
-            // pnColorLibrarylMainPanel
+            // pnlColorLibraryMainPanel
             //
-            this.pnColorLibrarylMainPanel.Anchor = System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Right;
-            this.pnColorLibrarylMainPanel.AutoScroll = true;
-            this.pnColorLibrarylMainPanel.BackColor = System.Drawing.SystemColors.Control;
-            this.pnColorLibrarylMainPanel.Controls.Add(this.pnlColorLibrary);
-            this.pnColorLibrarylMainPanel.Location = new System.Drawing.Point(4, 19);
-            this.pnColorLibrarylMainPanel.Name = "pnColorLibrarylMainPanel";
-            this.pnColorLibrarylMainPanel.Size = new System.Drawing.Size(213, 446);
-            this.pnColorLibrarylMainPanel.TabIndex = 3;
+            this.pnlColorLibraryMainPanel.Anchor = System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Right;
+            this.pnlColorLibraryMainPanel.AutoScroll = true;
+            this.pnlColorLibraryMainPanel.BackColor = System.Drawing.SystemColors.Control;
+            this.pnlColorLibraryMainPanel.Controls.Add(this.pnlColorLibrary);
+            this.pnlColorLibraryMainPanel.Location = new System.Drawing.Point(4, 19);
+            this.pnlColorLibraryMainPanel.Name = "pnlColorLibraryMainPanel";
+            this.pnlColorLibraryMainPanel.Size = new System.Drawing.Size(213, 446);
+            this.pnlColorLibraryMainPanel.TabIndex = 3;
             //
             // createPaletteBackgroundWorker
             //
@@ -1974,7 +1974,7 @@ namespace PaletteStar
             //
             this.grpColorLibraryMainGroupBox.Anchor = System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Right;
             this.grpColorLibraryMainGroupBox.BackColor = System.Drawing.SystemColors.Control;
-            this.grpColorLibraryMainGroupBox.Controls.Add(this.pnColorLibrarylMainPanel);
+            this.grpColorLibraryMainGroupBox.Controls.Add(this.pnlColorLibraryMainPanel);
             this.grpColorLibraryMainGroupBox.Location = new System.Drawing.Point(524, 27);
             this.grpColorLibraryMainGroupBox.Name = "grpColorLibraryMainGroupBox";
             this.grpColorLibraryMainGroupBox.Size = new System.Drawing.Size(218, 468);
@@ -2078,8 +2078,8 @@ namespace PaletteStar
             this.printoutsTabPage.ResumeLayout(false);
             this.sstMainFormStatusStrip.ResumeLayout(false);
             this.sstMainFormStatusStrip.PerformLayout();
-            this.pnColorLibrarylMainPanel.ResumeLayout(false);
-            this.pnColorLibrarylMainPanel.PerformLayout();
+            this.pnlColorLibraryMainPanel.ResumeLayout(false);
+            this.pnlColorLibraryMainPanel.PerformLayout();
             this.grpColorLibraryMainGroupBox.ResumeLayout(false);
             this.ResumeLayout(false);
             this.PerformLayout();

@@ -49,7 +49,7 @@ namespace PaletteStar
         private System.Windows.Forms.Button btnImageZoomOut;
         private System.Windows.Forms.Button btnImageReduceColors;
         private System.Windows.Forms.TableLayoutPanel pnlColorLibrary;
-        private System.Windows.Forms.Panel pnColorLibrarylMainPanel;
+        private System.Windows.Forms.Panel pnlColorLibraryMainPanel;
         /// <summary>
         /// A custom control type, not a standard Windows Forms control, so its behaviour comes from
         /// ZoomPicBox itself.
