@@ -20,13 +20,12 @@ namespace PaletteStar
 				return;
 			}
 			
-			AddPaletteToPage fmm = new AddPaletteToPage(this);
-			DialogResult userclicks = fmm.ShowDialog();
-			if (userclicks == DialogResult.OK)
+			AddPaletteToPage addPaletteDialog = new AddPaletteToPage(this);
+			if (addPaletteDialog.ShowDialog() == DialogResult.OK)
 			{
 				// The dialog's tab control holds wrapper tabs, and the palette added to the page
 				// is the original palette tab each one points to, not the wrapper.
-				PrintoutPaletteTabPage ppTab = (PrintoutPaletteTabPage)fmm.tbcPalettes.SelectedTab;
+				PrintoutPaletteTabPage ppTab = (PrintoutPaletteTabPage)addPaletteDialog.tbcPalettes.SelectedTab;
 				PrintoutTabPage pTab = (PrintoutTabPage)tbcPrintouts.SelectedTab;
 				pTab.addPalette(ppTab.ptbOriginalPaletteTab);
 				setProjectChangesMade();
@@ -37,8 +36,7 @@ namespace PaletteStar
 		{
 			if (tbcPrintouts.TabCount > 0)
 			{
-				DialogResult userclicks = MessageBox.Show("Are you sure you wish to permanently delete this printout page?","Confirm Page Deletion",MessageBoxButtons.OKCancel,MessageBoxIcon.Warning);
-				if (userclicks == DialogResult.OK)
+				if (MessageBox.Show("Are you sure you wish to permanently delete this printout page?","Confirm Page Deletion",MessageBoxButtons.OKCancel,MessageBoxIcon.Warning) == DialogResult.OK)
 				{
 					tbcPrintouts.TabPages.Remove(tbcPrintouts.SelectedTab);
 					// Once the last page is gone, every page-level button is disabled so none can
@@ -538,11 +536,11 @@ namespace PaletteStar
 				}
 				else
 				{
-					AddColorToPalette fcp = new AddColorToPalette(c, tP.ColorBorderStyle);
-					fcp.ShowDialog();
-					if (fcp.DialogResult == DialogResult.OK)
+					AddColorToPalette addColorDialog = new AddColorToPalette(c, tP.ColorBorderStyle);
+					addColorDialog.ShowDialog();
+					if (addColorDialog.DialogResult == DialogResult.OK)
 					{
-						tP.addColor(c, fcp.pbxPreviewColor.Width, fcp.pbxPreviewColor.Height);
+						tP.addColor(c, addColorDialog.pbxPreviewColor.Width, addColorDialog.pbxPreviewColor.Height);
 					}
 				}
 			}
