@@ -180,9 +180,9 @@ namespace PaletteStar
 			if (tbcPrintouts.TabCount == 0)
 				return;
 			
-			PrintDialog testPrintDialog = new PrintDialog();
-			testPrintDialog.Document = printDocument1;
-			if (testPrintDialog.ShowDialog() == DialogResult.OK)
+			PrintDialog printDialog = new PrintDialog();
+			printDialog.Document = printDocument1;
+			if (printDialog.ShowDialog() == DialogResult.OK)
 			{
 				printDocument1.Print();
 			}
@@ -207,8 +207,8 @@ namespace PaletteStar
 			// layout table.
 			Panel pnl = (Panel)printoutTabPage.Controls[0];
 			TableLayoutPanel tlp = (TableLayoutPanel)pnl.Controls[1];
-			int numPalettesPerColumn = tlp.Controls.Count;
-			for (int pindex = 0; pindex < numPalettesPerColumn; pindex++)
+			int numPalettes = tlp.Controls.Count;
+			for (int pindex = 0; pindex < numPalettes; pindex++)
 			{
 				DrawPaletteToGraphics(graphicsPage,printoutTabPage,pindex,45,120);
 			}
