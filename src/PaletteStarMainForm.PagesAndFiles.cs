@@ -257,14 +257,13 @@ namespace PaletteStar
 			
 			//colors
 			FlowLayoutPanel color_flp = (FlowLayoutPanel)palPanel.Controls["flpColorFlowLayoutPanel"];
-			foreach (Panel col in color_flp.Controls)
+			foreach (ColorPanel colorP in color_flp.Controls)
 			{
-				ColorPanel colorP = (ColorPanel)col;
 				// Panels 5 pixels tall or shorter are not drawn, so only full colour panels reach
 				// the page.
 				if (colorP.Size.Height > 5) {
 					//draw color image
-					Point newColorLocation = (Point)colorP.Location;
+					Point newColorLocation = colorP.Location;
 					newColorLocation.X += xOffset;
 					newColorLocation.Y += yOffset;
 					graphicsPage.DrawImageUnscaled(colorP.pbxColorImage.Image,newColorLocation);
