@@ -387,8 +387,7 @@ namespace PaletteStar
 			// The library is cleared once a file is chosen, and loading only goes ahead when the
 			// clear succeeds. Otherwise the selection made just before is undone, so the user's
 			// library looks unchanged.
-			bool result = colorPanelStartDeleteAll(false);
-			if (result)
+			if (colorPanelStartDeleteAll(false))
 			{
 				Stream openLibraryFileStream = openLibraryFileDialog.OpenFile();
 				FileInfo finfo = new FileInfo(openLibraryFileDialog.FileName);
@@ -668,8 +667,7 @@ namespace PaletteStar
             AdobeColor[] colorsFromFile = AdobeACOFile.ReadACOData(fileData);
             for (int i = 0; i < colorsFromFile.Length; i++)
             {
-            	Color tempColor = colorsFromFile[i].Color;
-            	addColorToRightPanel(tempColor,false);
+            	addColorToRightPanel(colorsFromFile[i].Color,false);
             }
             // When an ACO file gives no colours, the user is told and the library is left empty,
             // because it was already cleared.
@@ -890,8 +888,7 @@ namespace PaletteStar
 		private void startOpenACOFileFromStream(Stream openFileStream)
 		{
 			colorPanelSelectAll();
-			bool result = colorPanelStartDeleteAll(false);
-			if (result)
+			if (colorPanelStartDeleteAll(false))
 			{
 				openACOFileFromStream(openFileStream);
 			}
@@ -904,8 +901,7 @@ namespace PaletteStar
 		private void startOpenColorLibraryFromStream(Stream openFileStream)
 		{
 			colorPanelSelectAll();
-			bool result = colorPanelStartDeleteAll(false);
-			if (result)
+			if (colorPanelStartDeleteAll(false))
 			{
 				openColorLibraryFromStream(openFileStream);
 			}

@@ -81,8 +81,7 @@ namespace PaletteStar
 					colorText = colorText + L.ToString();
 					break;
 				case NamingScheme.Hex:
-					string hex = "#" + MainColorPicker.AdobeColors.RGB_to_Hex(c);
-					colorText = hex;
+					colorText = "#" + MainColorPicker.AdobeColors.RGB_to_Hex(c);
 					break;
 				case NamingScheme.None:
 					colorText = "";
@@ -500,8 +499,7 @@ namespace PaletteStar
 			 * */
 			if(!this.projectSavePath.Equals(""))
 			{
-				int success = this.saveAllProject();
-				switch(success)
+				switch(this.saveAllProject())
 				{
 					case 0:
 						System.Windows.Forms.MessageBox.Show("Project '" + projectName + "' was saved successfully", "Project Saved",
@@ -629,9 +627,8 @@ namespace PaletteStar
                 PrintoutTabPage thisPage = (PrintoutTabPage)this.tbcPrintouts.SelectedTab;
 
                 PrintoutFontForm fontsForm = new PrintoutFontForm(thisPage.mainHeaderFont, thisPage.minorHeaderFont, thisPage.normalTextFont, this);
-                DialogResult fontsResult = fontsForm.ShowDialog();
 
-                if (fontsResult == DialogResult.OK)
+                if (fontsForm.ShowDialog() == DialogResult.OK)
                 {
                     thisPage.SetFonts(fontsForm.lblMainHeadingSample.Font, fontsForm.lblMinorHeadingSample.Font, fontsForm.lblNormalTextSample.Font);
                 }
