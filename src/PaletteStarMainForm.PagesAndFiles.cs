@@ -314,11 +314,11 @@ namespace PaletteStar
 							SaveLibraryAsACOFile(fileToWrite);
 							break;
 						case 2:
-							//palette file
-							SaveLibraryAsPaletteFile(fileToWrite);
+							//xcl file
+							SaveLibraryAsXCLFile(fileToWrite);
 							break;
 						default:
-							SaveLibraryAsPaletteFile(fileToWrite);
+							SaveLibraryAsXCLFile(fileToWrite);
 							break;
 					}
 				}
@@ -339,7 +339,7 @@ namespace PaletteStar
             fileStream.Close();
 		}
 		
-		private void SaveLibraryAsPaletteFile(Stream fileStream)
+		private void SaveLibraryAsXCLFile(Stream fileStream)
 		{
 			PColorLibrary pCollib = new PColorLibrary();
 			for (int i = 0; i < pnlColorLibrary.Controls.Count; i++)

@@ -206,7 +206,7 @@ namespace PaletteStar
 				//color library
 				string colorLibFileName = "ColourLib.xcl";
 				FileStream fileStream = File.Create(projectSavePath + colorLibFileName);
-				SaveLibraryAsPaletteFile(fileStream);
+				SaveLibraryAsXCLFile(fileStream);
 				project.ColorLib = colorLibFileName;
 
 				//color palettes
@@ -338,7 +338,7 @@ namespace PaletteStar
 			//color library
 			string colorLibFileName = "ColourLib.xcl";
 			FileStream fileStream = File.Create(projectSavePath + colorLibFileName);
-			SaveLibraryAsPaletteFile(fileStream);
+			SaveLibraryAsXCLFile(fileStream);
 			project.ColorLib = colorLibFileName;
 
 			//color palettes

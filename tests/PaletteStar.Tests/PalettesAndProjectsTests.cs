@@ -420,7 +420,7 @@ namespace PaletteStar.Tests
                 FormHarness.Call(form, "SaveLibraryAsACOFile", File.Create(aco));
                 FormHarness.Call(form, "addColorToRightPanel", Red, false);
                 string xcl = Path.Combine(dir, "lib.xcl");
-                FormHarness.Call(form, "SaveLibraryAsPaletteFile", File.Create(xcl));
+                FormHarness.Call(form, "SaveLibraryAsXCLFile", File.Create(xcl));
 
                 FormHarness.Call(form, "openFile", aco);
                 Assert.Equal(new[] { Yellow, Green }, Library(form));
