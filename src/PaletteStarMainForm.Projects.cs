@@ -262,7 +262,7 @@ namespace PaletteStar
 		}
 
 		/* saveAllProjectAs
-		 * Summary: Runs the safe project dialog, then runs save project, returns true if 
+		 * Summary: Runs the save project dialog, then runs save project, returns true if 
 		 * the save was completed or false if the save was canceled. 
 		 * */
 		public bool saveAllProjectAs()
