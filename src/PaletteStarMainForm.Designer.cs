@@ -39,7 +39,7 @@ namespace PaletteStar
             this.aboutToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.paletteStarWebsiteToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.colorDialog1 = new System.Windows.Forms.ColorDialog();
-            this.flowLayoutpnlImageTabButtonsPanel = new System.Windows.Forms.FlowLayoutPanel();
+            this.flpThumbnails = new System.Windows.Forms.FlowLayoutPanel();
             this.pnlColorLibrary = new System.Windows.Forms.TableLayoutPanel();
             this.mainTabControl = new System.Windows.Forms.TabControl();
             this.imagesTabPage = new System.Windows.Forms.TabPage();
@@ -392,18 +392,18 @@ namespace PaletteStar
             this.paletteStarWebsiteToolStripMenuItem.Text = "PaletteStar Website";
             this.paletteStarWebsiteToolStripMenuItem.Click += new System.EventHandler(this.paletteStarWebsiteToolStripMenuItem_Click);
             //
-            // flowLayoutpnlImageTabButtonsPanel
+            // flpThumbnails
             //
-            this.flowLayoutpnlImageTabButtonsPanel.Anchor = System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Left | System.Windows.Forms.AnchorStyles.Right;
-            this.flowLayoutpnlImageTabButtonsPanel.AutoScroll = true;
-            this.flowLayoutpnlImageTabButtonsPanel.BackColor = System.Drawing.Color.WhiteSmoke;
-            this.flowLayoutpnlImageTabButtonsPanel.BackgroundImageLayout = System.Windows.Forms.ImageLayout.None;
-            this.flowLayoutpnlImageTabButtonsPanel.BorderStyle = System.Windows.Forms.BorderStyle.Fixed3D;
-            this.flowLayoutpnlImageTabButtonsPanel.Location = new System.Drawing.Point(3, 3);
-            this.flowLayoutpnlImageTabButtonsPanel.Name = "flowLayoutpnlImageTabButtonsPanel";
-            this.flowLayoutpnlImageTabButtonsPanel.Size = new System.Drawing.Size(508, 108);
-            this.flowLayoutpnlImageTabButtonsPanel.TabIndex = 1;
-            this.flowLayoutpnlImageTabButtonsPanel.WrapContents = false;
+            this.flpThumbnails.Anchor = System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Left | System.Windows.Forms.AnchorStyles.Right;
+            this.flpThumbnails.AutoScroll = true;
+            this.flpThumbnails.BackColor = System.Drawing.Color.WhiteSmoke;
+            this.flpThumbnails.BackgroundImageLayout = System.Windows.Forms.ImageLayout.None;
+            this.flpThumbnails.BorderStyle = System.Windows.Forms.BorderStyle.Fixed3D;
+            this.flpThumbnails.Location = new System.Drawing.Point(3, 3);
+            this.flpThumbnails.Name = "flpThumbnails";
+            this.flpThumbnails.Size = new System.Drawing.Size(508, 108);
+            this.flpThumbnails.TabIndex = 1;
+            this.flpThumbnails.WrapContents = false;
             //
             // pnlColorLibrary
             //
@@ -440,7 +440,7 @@ namespace PaletteStar
             //
             this.imagesTabPage.Controls.Add(this.pnlImageTabButtonsPanel);
             this.imagesTabPage.Controls.Add(this.zmpMainImageViewer);
-            this.imagesTabPage.Controls.Add(this.flowLayoutpnlImageTabButtonsPanel);
+            this.imagesTabPage.Controls.Add(this.flpThumbnails);
             this.imagesTabPage.Location = new System.Drawing.Point(4, 22);
             this.imagesTabPage.Name = "imagesTabPage";
             this.imagesTabPage.Padding = new System.Windows.Forms.Padding(3);

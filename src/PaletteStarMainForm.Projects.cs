@@ -414,7 +414,7 @@ namespace PaletteStar
 		{
 			// Make common features changes
 			this.clearImage();
-			this.flowLayoutpnlImageTabButtonsPanel.Controls.Clear();
+			this.flpThumbnails.Controls.Clear();
 			this.thumbnails.Clear();
 			this.tlpImagePalettePanel.Controls.Clear();
             this.lblImagePaletteStatus.Text = "";

@@ -383,7 +383,7 @@ namespace PaletteStar
         {
             thumbnails.Remove(t);
 
-            flowLayoutpnlImageTabButtonsPanel.Controls.Remove(t);
+            flpThumbnails.Controls.Remove(t);
             // The LightSteelBlue highlight marks the displayed thumbnail, so removing that
             // thumbnail also clears the viewer.
             if (t.BackColor == Color.LightSteelBlue)
@@ -429,7 +429,7 @@ namespace PaletteStar
 
                         tempThumbnailGridItem = new ThumbnailGridItem(System.Drawing.Image.FromStream(temporaryFileStream), Path.GetFileNameWithoutExtension(name), this);
                         thumbnails.Add(tempThumbnailGridItem);
-                        flowLayoutpnlImageTabButtonsPanel.Controls.Add(tempThumbnailGridItem);
+                        flpThumbnails.Controls.Add(tempThumbnailGridItem);
 
                         //set the first image in the flowlayout panel as the image to display and highlight it
                         if (first) changeDisplayedImage(tempThumbnailGridItem);
@@ -526,7 +526,7 @@ namespace PaletteStar
                         //do the color reduction:
                         tempThumbnailGridItem = new ThumbnailGridItem(ImageFunctions.getImageReduced((Bitmap)selectedImage.originalFullImage, colors), "(" + colors + ")" + selectedImage.shortImageName, this);
                         thumbnails.Add(tempThumbnailGridItem);
-                        flowLayoutpnlImageTabButtonsPanel.Controls.Add(tempThumbnailGridItem);
+                        flpThumbnails.Controls.Add(tempThumbnailGridItem);
 
                         changeDisplayedImage(tempThumbnailGridItem);
                     }

@@ -29,7 +29,7 @@ namespace PaletteStar
         private System.Windows.Forms.ToolStripMenuItem helpToolStripMenuItem;
         private System.Windows.Forms.ToolStripMenuItem exitToolStripMenuItem;
         private System.Windows.Forms.ColorDialog colorDialog1;
-        private System.Windows.Forms.FlowLayoutPanel flowLayoutpnlImageTabButtonsPanel;
+        private System.Windows.Forms.FlowLayoutPanel flpThumbnails;
         private System.Windows.Forms.TabControl mainTabControl;
         private System.Windows.Forms.TabPage imagesTabPage;
         private System.Windows.Forms.TabPage colorPickerTabPage;

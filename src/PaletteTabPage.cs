@@ -143,7 +143,7 @@ namespace PaletteStar
                         | AnchorStyles.Left)
                         | AnchorStyles.Right)); 
             this.flpColorFlowPanel.Location = new System.Drawing.Point(6, 6);
-            this.flpColorFlowPanel.Name = "flowLayoutpnlImageTabButtonsPanel";
+            this.flpColorFlowPanel.Name = "flpColorFlowPanel";
             this.flpColorFlowPanel.Size = new System.Drawing.Size(200, 150);
             this.flpColorFlowPanel.TabIndex = 0;
             this.Controls.Add(this.flpColorFlowPanel);

@@ -183,7 +183,7 @@ namespace PaletteStar.Tests
                 ThumbnailGridItem first = (ThumbnailGridItem)form.thumbnails[0];
                 ThumbnailGridItem second = (ThumbnailGridItem)form.thumbnails[1];
 
-                Assert.Equal(new[] { first, second }, FormHarness.Get<FlowLayoutPanel>(form, "flowLayoutpnlImageTabButtonsPanel").Controls.Cast<Control>());
+                Assert.Equal(new[] { first, second }, FormHarness.Get<FlowLayoutPanel>(form, "flpThumbnails").Controls.Cast<Control>());
                 Assert.Equal(new[] { "twotone", "green" }, new[] { first.imageName.Text, second.imageName.Text });
                 Assert.Same(first.fullImage, viewer.Image);
                 Assert.Equal(Color.LightSteelBlue, first.BackColor);
@@ -194,7 +194,7 @@ namespace PaletteStar.Tests
 
                 FormHarness.Call(second, "deleteButton_MouseClick", null, LeftClick);
                 Assert.Equal(new[] { first }, form.thumbnails.Cast<ThumbnailGridItem>());
-                Assert.DoesNotContain(second, FormHarness.Get<FlowLayoutPanel>(form, "flowLayoutpnlImageTabButtonsPanel").Controls.Cast<Control>());
+                Assert.DoesNotContain(second, FormHarness.Get<FlowLayoutPanel>(form, "flpThumbnails").Controls.Cast<Control>());
                 Assert.Null(viewer.Image);
             }
         }
