@@ -174,8 +174,8 @@ namespace PaletteStar
             this.btnAddPage = new System.Windows.Forms.Button();
             this.tbcPrintouts = new System.Windows.Forms.TabControl();
             this.sstMainFormStatusStrip = new System.Windows.Forms.StatusStrip();
-            this.toolStripStatuslblImagePaletteStatus = new System.Windows.Forms.ToolStripStatusLabel();
-            this.toolStripStatuslblHueDegrees = new System.Windows.Forms.ToolStripStatusLabel();
+            this.toolStripStatusLabelPosition = new System.Windows.Forms.ToolStripStatusLabel();
+            this.toolStripStatusLabelColor = new System.Windows.Forms.ToolStripStatusLabel();
             this.openFileDialog1 = new System.Windows.Forms.OpenFileDialog();
             this.toolTip1 = new System.Windows.Forms.ToolTip(this.components);
             this.pnlColorLibraryMainPanel = new System.Windows.Forms.Panel();
@@ -1924,24 +1924,24 @@ namespace PaletteStar
             //
             // sstMainFormStatusStrip
             //
-            this.sstMainFormStatusStrip.Items.AddRange(new System.Windows.Forms.ToolStripItem[] { this.toolStripStatuslblImagePaletteStatus, this.toolStripStatuslblHueDegrees });
+            this.sstMainFormStatusStrip.Items.AddRange(new System.Windows.Forms.ToolStripItem[] { this.toolStripStatusLabelPosition, this.toolStripStatusLabelColor });
             this.sstMainFormStatusStrip.Location = new System.Drawing.Point(0, 502);
             this.sstMainFormStatusStrip.Name = "sstMainFormStatusStrip";
             this.sstMainFormStatusStrip.Size = new System.Drawing.Size(745, 22);
             this.sstMainFormStatusStrip.TabIndex = 0;
             this.sstMainFormStatusStrip.Text = "sstMainFormStatusStrip";
             //
-            // toolStripStatuslblImagePaletteStatus
+            // toolStripStatusLabelPosition
             //
-            this.toolStripStatuslblImagePaletteStatus.Name = "toolStripStatuslblImagePaletteStatus";
-            this.toolStripStatuslblImagePaletteStatus.Size = new System.Drawing.Size(183, 17);
-            this.toolStripStatuslblImagePaletteStatus.Text = "toolStripStatuslblImagePaletteStatus";
+            this.toolStripStatusLabelPosition.Name = "toolStripStatusLabelPosition";
+            this.toolStripStatusLabelPosition.Size = new System.Drawing.Size(183, 17);
+            this.toolStripStatusLabelPosition.Text = "toolStripStatusLabelPosition";
             //
-            // toolStripStatuslblHueDegrees
+            // toolStripStatusLabelColor
             //
-            this.toolStripStatuslblHueDegrees.Name = "toolStripStatuslblHueDegrees";
-            this.toolStripStatuslblHueDegrees.Size = new System.Drawing.Size(147, 17);
-            this.toolStripStatuslblHueDegrees.Text = "toolStripStatuslblHueDegrees";
+            this.toolStripStatusLabelColor.Name = "toolStripStatusLabelColor";
+            this.toolStripStatusLabelColor.Size = new System.Drawing.Size(147, 17);
+            this.toolStripStatusLabelColor.Text = "toolStripStatusLabelColor";
             //
             // openFileDialog1
             //

@@ -373,8 +373,8 @@ namespace PaletteStar
             this.SetStyle(ControlStyles.AllPaintingInWmPaint | ControlStyles.UserPaint | ControlStyles.DoubleBuffer | ControlStyles.OptimizedDoubleBuffer, true);
 
             //Clear the status labels.
-            toolStripStatuslblImagePaletteStatus.Text = "";
-            toolStripStatuslblHueDegrees.Text = "";
+            toolStripStatusLabelPosition.Text = "";
+            toolStripStatusLabelColor.Text = "";
 
             //initialise color wheel
             SetUpColorWheel();

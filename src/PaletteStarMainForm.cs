@@ -40,8 +40,8 @@ namespace PaletteStar
         private System.Windows.Forms.TabPage imagePaletteTabPage;
         private System.Windows.Forms.Panel pnlImageTabButtonsPanel;
         private System.Windows.Forms.StatusStrip sstMainFormStatusStrip;
-        private System.Windows.Forms.ToolStripStatusLabel toolStripStatuslblImagePaletteStatus;
-        private System.Windows.Forms.ToolStripStatusLabel toolStripStatuslblHueDegrees;
+        private System.Windows.Forms.ToolStripStatusLabel toolStripStatusLabelPosition;
+        private System.Windows.Forms.ToolStripStatusLabel toolStripStatusLabelColor;
         private System.Windows.Forms.ToolTip toolTip1;
         private System.Windows.Forms.Button btnOpenImages;
         private System.Windows.Forms.PictureBox pbxColorPreviewOnImageTab;
