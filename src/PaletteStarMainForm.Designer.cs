@@ -111,7 +111,7 @@ namespace PaletteStar
             this.lblWheelSaturationPercent = new System.Windows.Forms.Label();
             this.lblWheelHueDegrees = new System.Windows.Forms.Label();
             this.grpAnalogousColors = new System.Windows.Forms.GroupBox();
-            this.lblHueDegrees2 = new System.Windows.Forms.Label();
+            this.lblIncrementDegrees = new System.Windows.Forms.Label();
             this.lblAnalogousSeparation = new System.Windows.Forms.Label();
             this.nudIncrement = new System.Windows.Forms.NumericUpDown();
             this.pnlAnalogous9 = new System.Windows.Forms.Panel();
@@ -1214,7 +1214,7 @@ namespace PaletteStar
             //
             // grpAnalogousColors
             //
-            this.grpAnalogousColors.Controls.Add(this.lblHueDegrees2);
+            this.grpAnalogousColors.Controls.Add(this.lblIncrementDegrees);
             this.grpAnalogousColors.Controls.Add(this.lblAnalogousSeparation);
             this.grpAnalogousColors.Controls.Add(this.nudIncrement);
             this.grpAnalogousColors.Controls.Add(this.pnlAnalogous9);
@@ -1233,14 +1233,14 @@ namespace PaletteStar
             this.grpAnalogousColors.TabStop = false;
             this.grpAnalogousColors.Text = "Analogous Colours";
             //
-            // lblHueDegrees2
+            // lblIncrementDegrees
             //
-            this.lblHueDegrees2.AutoSize = true;
-            this.lblHueDegrees2.Location = new System.Drawing.Point(61, 34);
-            this.lblHueDegrees2.Name = "lblHueDegrees2";
-            this.lblHueDegrees2.Size = new System.Drawing.Size(11, 13);
-            this.lblHueDegrees2.TabIndex = 64;
-            this.lblHueDegrees2.Text = "°";
+            this.lblIncrementDegrees.AutoSize = true;
+            this.lblIncrementDegrees.Location = new System.Drawing.Point(61, 34);
+            this.lblIncrementDegrees.Name = "lblIncrementDegrees";
+            this.lblIncrementDegrees.Size = new System.Drawing.Size(11, 13);
+            this.lblIncrementDegrees.TabIndex = 64;
+            this.lblIncrementDegrees.Text = "°";
             //
             // lblAnalogousSeparation
             //

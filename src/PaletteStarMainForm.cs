@@ -171,7 +171,7 @@ namespace PaletteStar
         private System.Windows.Forms.Label lblWheelSaturationPercent;
         private System.Windows.Forms.Label lblWheelHueDegrees;
         private System.Windows.Forms.Label lblOffsetDegrees;
-        private System.Windows.Forms.Label lblHueDegrees2;
+        private System.Windows.Forms.Label lblIncrementDegrees;
         private System.Windows.Forms.Label lblAnalogousSeparation;
         private System.Windows.Forms.NumericUpDown nudIncrement;
         private System.Windows.Forms.Button btnNewPalette;
