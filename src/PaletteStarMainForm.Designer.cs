@@ -156,7 +156,7 @@ namespace PaletteStar
             this.palettesTabPage = new System.Windows.Forms.TabPage();
             this.btnOpenPalette = new System.Windows.Forms.Button();
             this.btnSavePalette = new System.Windows.Forms.Button();
-            this.lblBorderStyle1 = new System.Windows.Forms.Label();
+            this.lblBorderStyle = new System.Windows.Forms.Label();
             this.btnSortPaletteColorsByTone = new System.Windows.Forms.Button();
             this.btnDeletePalette = new System.Windows.Forms.Button();
             this.lblColourNaming = new System.Windows.Forms.Label();
@@ -1659,7 +1659,7 @@ namespace PaletteStar
             //
             this.palettesTabPage.Controls.Add(this.btnOpenPalette);
             this.palettesTabPage.Controls.Add(this.btnSavePalette);
-            this.palettesTabPage.Controls.Add(this.lblBorderStyle1);
+            this.palettesTabPage.Controls.Add(this.lblBorderStyle);
             this.palettesTabPage.Controls.Add(this.btnSortPaletteColorsByTone);
             this.palettesTabPage.Controls.Add(this.btnDeletePalette);
             this.palettesTabPage.Controls.Add(this.lblColourNaming);
@@ -1702,16 +1702,16 @@ namespace PaletteStar
             this.btnSavePalette.UseVisualStyleBackColor = true;
             this.btnSavePalette.Click += new System.EventHandler(this.btnSavePalette_Click);
             //
-            // lblBorderStyle1
+            // lblBorderStyle
             //
-            this.lblBorderStyle1.Anchor = System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Left;
-            this.lblBorderStyle1.AutoSize = true;
-            this.lblBorderStyle1.Enabled = false;
-            this.lblBorderStyle1.Location = new System.Drawing.Point(124, 430);
-            this.lblBorderStyle1.Name = "lblBorderStyle1";
-            this.lblBorderStyle1.Size = new System.Drawing.Size(67, 13);
-            this.lblBorderStyle1.TabIndex = 8;
-            this.lblBorderStyle1.Text = "Border Style:";
+            this.lblBorderStyle.Anchor = System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Left;
+            this.lblBorderStyle.AutoSize = true;
+            this.lblBorderStyle.Enabled = false;
+            this.lblBorderStyle.Location = new System.Drawing.Point(124, 430);
+            this.lblBorderStyle.Name = "lblBorderStyle";
+            this.lblBorderStyle.Size = new System.Drawing.Size(67, 13);
+            this.lblBorderStyle.TabIndex = 8;
+            this.lblBorderStyle.Text = "Border Style:";
             //
             // btnSortPaletteColorsByTone
             //

@@ -707,7 +707,7 @@ namespace PaletteStar
 			tbcPalettes.SelectedTab = newPaletteTab;
 			lblPaletteTabStatus.Text = "Click on colours from your Colour Library to add them to the palette.";
 			lblColourNaming.Enabled = true;
-			lblBorderStyle1.Enabled = true;
+			lblBorderStyle.Enabled = true;
 			pbxBorderStylePreview.Enabled = true;
 			btnSortPaletteColorsByTone.Enabled = true;
 			btnDeletePalette.Enabled = true;

@@ -787,7 +787,7 @@ namespace PaletteStar
 		public void disablePaletteTabPageButtons()
 		{
 			lblColourNaming.Enabled = false;
-			lblBorderStyle1.Enabled = false;
+			lblBorderStyle.Enabled = false;
 			pbxBorderStylePreview.Enabled = false;
 			btnSortPaletteColorsByTone.Enabled = false;
 			btnDeletePalette.Enabled = false;
@@ -840,7 +840,7 @@ namespace PaletteStar
 
 			//Enable the buttons for the sort, delete and save options:
 			lblColourNaming.Enabled = true;
-			lblBorderStyle1.Enabled = true;
+			lblBorderStyle.Enabled = true;
 			pbxBorderStylePreview.Enabled = true;
 			btnSortPaletteColorsByTone.Enabled = true;
 			btnDeletePalette.Enabled = true;

@@ -179,7 +179,7 @@ namespace PaletteStar
         private System.Windows.Forms.Button btnDeletePalette;
         private System.Windows.Forms.Label lblColourNaming;
         private System.Windows.Forms.Button btnSortPaletteColorsByTone;
-        private System.Windows.Forms.Label lblBorderStyle1;
+        private System.Windows.Forms.Label lblBorderStyle;
         private System.Windows.Forms.PictureBox pbxBorderStylePreview;
         private System.Windows.Forms.Button btnPrintPage;
         private System.Windows.Forms.Button btnAddPage;
